@@ -1,0 +1,2234 @@
+internal partial class Module1 {
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int isUninitialized;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static b.Progress.State firstProgressState;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool initializedFlag;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static b.Progress.State secondProgressState;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int isInitialized;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static b.Progress.State thirdProgressState;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static b.Progress.State fourthProgressState;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint __exit_list_size_app_domain;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitend_app_domain;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void* lockHandle;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int lockRefCount;
+
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
+    [System.Security.SecurityCritical]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* DecodePointer(void* Ptr);
+
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "EncodePointer")]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Security.SecurityCritical]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    public static extern unsafe void* EncodePointer(void* Ptr);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.locale.id* LocaleIdCtor(std.locale.id* self, uint value);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static extern unsafe bool IosBaseTest(std.ios_base* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int IosBaseFlags(std.ios_base* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long IosBaseWidth(std.ios_base* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long IosBaseWidth(std.ios_base* self, long width);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StreamBufDestroy(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void BasicIosDestroy(std.bb* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void BasicIosSetState(std.bb* self, int state, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool reraise);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.az* BasicIosRdbuf(std.bb* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SentryDestroy(std.bc* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* StreamBufReadBegin(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* StreamBufReadCurrent(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* StreamBufReadLimit(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* StreamBufPutCurrent(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* StreamBufReadEnd(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StreamBufSetRead(std.az* self, sbyte* begin, sbyte* current, sbyte* end);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* StreamBufPutEnd(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StreamBufSetPut(std.az* self, sbyte* begin, sbyte* end);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* StreamBufPutBegin(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.bb* BasicIosCtor(std.bb* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.bc* SentryCtor(std.bc* self, std.az* buffer, int mode);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.az* StreamBufCtor(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.ao* BasicIosTie(std.bb* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.ao* OStreamFlush(std.ao* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int StreamBufPutChar(std.az* self, sbyte ch);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void OStreamSuffix(std.ao* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long StreamBufPutN(std.az* self, sbyte* data, long count);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte BasicIosFill(std.bb* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* @new(uint size);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern int __CxxQueryExceptionSize();
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __CxxDetectRethrow(void* exception);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void _CxxThrowException(void* exception, _s__ThrowInfo* throwInfo);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void __CxxUnregisterExceptionObject(void* exceptionObject, int wasRethrown);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void delete(void* pointer);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __CxxExceptionFilter(void* exception, void* type, int flags, void* copy);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void FreeMemory(void* pointer);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Net.SSLManager* SslManagerInstance();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SslManagerInitializeClient(Poco.Net.SSLManager* self, Poco.at* passphraseHandler, Poco.au* certificateHandler, Poco.av* context);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void InitializeSsl();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void NameValueCollectionSet(Poco.Net.NameValueCollection* self, std.am* name, std.am* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Net.HTTPClientSession* HttpClientSessionCtor(Poco.Net.HTTPClientSession* self, std.am* host, ushort port);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void UninitializeSsl();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Net.HTTPResponse* HttpResponseCtor(Poco.Net.HTTPResponse* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void HttpResponseDestroy(Poco.Net.HTTPResponse* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Net.AcceptCertificateHandler* AcceptCertificateHandlerCtor(Poco.Net.AcceptCertificateHandler* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool server);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void HttpMessageSetContentLength(Poco.Net.HTTPMessage* self, long length);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void HttpMessageSetContentType(Poco.Net.HTTPMessage* self, std.am* mediaType);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Net.Context* ContextCtor(Poco.Net.Context* self, Poco.Net.Context.Usage usage, std.am* privateKeyFile, std.am* certificateFile, std.am* caLocation, Poco.Net.Context.VerificationMode verificationMode, int verificationDepth, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool loadDefaultCAs, std.am* cipherList);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Net.HTTPRequest* HttpRequestCtor(Poco.Net.HTTPRequest* self, std.am* method, std.am* uri, std.am* version);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void HttpRequestDestroy(Poco.Net.HTTPRequest* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Net.HTTPSClientSession* HttpsClientSessionCtor(Poco.Net.HTTPSClientSession* self, std.am* host, ushort port);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void BugcheckNullPointer(sbyte* file, int line);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Base64Encoder* Base64EncoderCtor(Poco.Base64Encoder* self, std.ao* stream, int options);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void Base64EncoderDestroy(Poco.Base64Encoder* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long StreamCopyToString(std.an* stream, std.am* text, uint bufferSize);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.am* ExceptionDisplayText(Poco.Exception* self, std.am* result);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.AtomicCounter* AtomicCounterCtor(Poco.AtomicCounter* self, int initialValue);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void AtomicCounterDestroy(Poco.AtomicCounter* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.URI* UriCtor(Poco.URI* self, std.am* uri);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void UriDestroy(Poco.URI* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ushort UriPort(Poco.URI* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.am* UriPathAndQuery(Poco.URI* self, std.am* result);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int Base64EncoderClose(Poco.Base64EncoderIOS* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __CxxRegisterExceptionObject(void* exceptionPointers, void* storage);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int InterlockedDecrement(int* addend);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int InterlockedIncrement(int* addend);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* memmove(void* destination, void* source, uint count);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static extern bool UncaughtException();
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ThrowLengthError(sbyte* message);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ThrowOutOfRange(sbyte* message);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.exception* ExceptionCopy(std.exception* self, std.exception* other);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ExceptionDestroy(std.exception* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void ThrowBadAlloc();
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe uint LocaleIdIndex(std.locale.id* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static extern unsafe bool CodecvtAlwaysNoconv(std.codecvt_base* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.ao* OStreamCtor(std.ao* self, std.az* buffer);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void IStreamDestroy(std.an* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int CodecvtIn(std.ay* self, int* state, sbyte* first1, sbyte* last1, sbyte** next1, sbyte* first2, sbyte* last2, sbyte** next2);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int CodecvtOut(std.ay* self, int* state, sbyte* first1, sbyte* last1, sbyte** next1, sbyte* first2, sbyte* last2, sbyte** next2);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* StreamBufStepBack(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* StreamBufStepForward(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void BasicIosClear(std.bb* self, int state, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool reraise);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.an* IStreamCtor(std.an* self, std.az* buffer, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isStd, int mode);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int CodecvtUnshift(std.ay* self, int* state, sbyte* first, sbyte* last, sbyte** next);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StreamBufInit(std.az* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StreamBufInit(std.az* self, sbyte** readBegin, sbyte** readCurrent, int* readCount, sbyte** putBegin, sbyte** putCurrent, int* putCount);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.locale* StreamBufGetLocale(std.az* self, std.locale* result);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe uint CodecvtGetCategory(std.locale.facet** facet, std.locale* locale);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int fclose(_iobuf* file);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe uint fwrite(void* buffer, uint size, uint count, _iobuf* file);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int memcpy_s(void* destination, uint destinationSize, void* source, uint count);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void _lock_file(_iobuf* file);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int setvbuf(_iobuf* file, sbyte* buffer, int mode, uint size);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int fsetpos(_iobuf* file, long* position);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int fgetc(_iobuf* file);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.XML.DOMParser* DomParserCtor(Poco.XML.DOMParser* self, Poco.XML.NamePool* namePool);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void DomParserDestroy(Poco.XML.DOMParser* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.XML.Document* DomParserParseString(Poco.XML.DOMParser* self, std.am* xml);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.XML.NodeList* ElementGetElementsByTagName(Poco.XML.Element* self, std.am* name);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.XML.Element* DocumentElement(Poco.XML.Document* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.NullPointerException* NullPointerExceptionCtor(Poco.NullPointerException* self, int code);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int fflush(_iobuf* file);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int _fseeki64(_iobuf* file, long offset, int origin);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int fgetpos(_iobuf* file, long* position);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* __RTDynamicCast(void* source, int vfDelta, void* sourceType, void* targetType, int isReference);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int ungetc(int ch, _iobuf* file);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void _unlock_file(_iobuf* file);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe _iobuf* OpenFile(sbyte* fileName, int mode, int protection);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.locale._Locimp* LocaleInitialize();
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void LockitEnter(int kind);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void LockitLeave(int kind);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.bad_cast* BadCastCtor(std.bad_cast* self, sbyte* message);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int fputc(int ch, _iobuf* file);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void OrphanAll(std._Container_base0* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.ao* OStreamCtor(std.ao* self, std.az* buffer, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isStd, int mode);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void OStreamDestroy(std.ao* self);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int strtol(sbyte* text, sbyte** end, int radix);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int* _errno();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.DateTime* DateTimeCtor(Poco.DateTime* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void DateTimeDestroy(Poco.DateTime* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.DateTime* DateTimeParserParse(Poco.DateTime* result, std.am* text, int* timeZoneDifferential);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static extern unsafe bool DateTimeParserTryParse(std.am* format, std.am* text, Poco.DateTime* result, int* timeZoneDifferential);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void DateTimeFormatterFormat(std.am* result, Poco.DateTime* dateTime, std.am* format, int timeZoneDifferential);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.LocalDateTime* LocalDateTimeCtor(Poco.LocalDateTime* self, int timeZoneDifferential, Poco.DateTime* dateTime, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool adjust);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void LocalDateTimeDestroy(Poco.LocalDateTime* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.LocalDateTime* LocalDateTimeAssign(Poco.LocalDateTime* self, Poco.LocalDateTime* other);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StringStreamText(std.am* result, std.ap* stream);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.JSON.ParseHandler* ParseHandlerCtor(Poco.JSON.ParseHandler* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool preserveObjectOrder);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void JsonStringify(Poco.Dynamic.Var* value, std.ao* output, uint indent, int step, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool preserveKeyOrder);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.JSON.Object* JsonObjectCtor(Poco.JSON.Object* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool preserveInsertionOrder);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Dynamic.Var* JsonObjectGet(Poco.JSON.Object* self, Poco.Dynamic.Var* result, std.am* key);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void JsonObjectGetNames(Poco.JSON.Object* self, std.fj* names);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void JsonObjectSet(Poco.JSON.Object* self, std.am* key, Poco.Dynamic.Var* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void JsonObjectStringify(Poco.JSON.Object* self, std.ao* output, uint indent, int step);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.JSON.Array* JsonArrayCtor(Poco.JSON.Array* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Dynamic.Var* JsonArrayGet(Poco.JSON.Array* self, Poco.Dynamic.Var* result, uint index);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.ex* JsonArrayGetObject(Poco.JSON.Array* self, Poco.ex* result, uint index);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void JsonArrayStringify(Poco.JSON.Array* self, std.ao* output, uint indent, int step);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.JSON.Parser* JsonParserCtor(Poco.JSON.Parser* self, Poco.fg* handler, uint bufferSize);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void JsonParserDestroy(Poco.JSON.Parser* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Dynamic.Var* JsonParserParse(Poco.JSON.Parser* self, Poco.Dynamic.Var* result, std.am* json);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.BadCastException* BadCastExceptionCtor(Poco.BadCastException* self, std.am* message, int code);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.BadCastException* BadCastExceptionCtor(Poco.BadCastException* self, int code);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.NotImplementedException* NotImplementedExceptionCtor(Poco.NotImplementedException* self, std.am* message, int code);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.InvalidAccessException* InvalidAccessExceptionCtor(Poco.InvalidAccessException* self, std.am* message, int code);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Dynamic.Var* VarCtor(Poco.Dynamic.Var* self, Poco.Dynamic.Var* other);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Dynamic.Var* VarCtor(Poco.Dynamic.Var* self, sbyte* text);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Dynamic.Var* VarCtor(Poco.Dynamic.Var* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void VarDestroy(Poco.Dynamic.Var* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Dynamic.Var* VarAssign(Poco.Dynamic.Var* self, Poco.Dynamic.Var* other);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void VarHolderDestroy(Poco.Dynamic.VarHolder* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Dynamic.VarHolder* VarHolderCtor(Poco.Dynamic.VarHolder* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void TimestampDestroy(Poco.Timestamp* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Timestamp* TimestampCopy(Poco.Timestamp* self, Poco.Timestamp* other);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.Timestamp* TimestampCtor(Poco.Timestamp* self, long value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void StringCombine(std.am* result, std.am* first, std.am* second);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Poco.RangeException* RangeExceptionCtor(Poco.RangeException* self, std.am* message, int code);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int ParseInt(std.am* text, sbyte thousandSeparator);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe uint ParseUnsigned(std.am* text, sbyte thousandSeparator);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long ParseInt64(std.am* text, sbyte thousandSeparator);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ulong ParseUnsigned64(std.am* text, sbyte thousandSeparator);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe double ParseFloat(std.am* text, sbyte decimalSeparator, sbyte thousandSeparator);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.am* FormatString(std.am* result, std.am* format, Poco.Any* first, Poco.Any* second);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static extern unsafe bool TypeInfoEquals(type_info* self, type_info* other);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* TypeInfoName(type_info* self, __type_info_node* node);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ThrowInvalidArgument(sbyte* message);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int strcpy_s(sbyte* destination, uint size, sbyte* source);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* AllocateMemory(uint size);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* _getFiberPtrId();
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _amsg_exit(int code);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void __security_init_cookie();
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void Sleep(uint milliseconds);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _cexit();
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
+
+    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void terminate();
+
+    internal static unsafe void delete(void* pointer, void* place) {
+    }
+
+    /// <summary>
+    /// The Poco counter's value is the first int of the object, so it is decremented in place and
+    /// the new value is returned.
+    /// </summary>
+    internal static unsafe int AtomicCounterDecrement(Poco.AtomicCounter* self) {
+        return InterlockedDecrement((int*)self);
+    }
+
+    /// <summary>
+    /// A reference counter begins at 1, for the owner that is constructing it.
+    /// </summary>
+    internal static unsafe Poco.ReferenceCounter* ReferenceCounterCtor(Poco.ReferenceCounter* self) {
+        AtomicCounterCtor((Poco.AtomicCounter*)self, 1);
+        return self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool ShutdownSsl() {
+        UninitializeSsl();
+        return true;
+    }
+
+    /// <summary>
+    /// The stream's ios part sits 104 bytes into the object. The stream part is destroyed before
+    /// the shared ios part, which is the reverse of construction.
+    /// </summary>
+    internal static unsafe void DestroyStringStream(std.aw* self) {
+        std.aw* ios = (std.aw*)((nint)self + 104);
+        aaa(ios);
+        BasicIosDestroy((std.bb*)ios);
+    }
+
+    /// <summary>
+    /// Same layout as DestroyStringStream: the encoder is torn down first, then the ios base at
+    /// offset 104.
+    /// </summary>
+    internal static unsafe void DestroyBase64Encoder(Poco.Base64Encoder* self) {
+        Poco.Base64Encoder* ios = (Poco.Base64Encoder*)((nint)self + 104);
+        Base64EncoderDestroy(ios);
+        BasicIosDestroy((std.bb*)ios);
+    }
+
+    /// <summary>
+    /// The length and capacity words at offsets 16 and 20 are cleared before aam runs, so it starts
+    /// from an empty inline buffer and never treats leftover bytes as a heap pointer.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.am* StringCtor(std.am* self, std.am* _Right) {
+        *(int*)((nint)self + 16) = 0;
+        *(int*)((nint)self + 20) = 0;
+        // The last argument uint.MaxValue copies _Right from position 0 to its end, whatever its
+        // length.
+        aam(self, false, 0u);
+        aal(self, _Right, 0u, uint.MaxValue);
+        return self;
+    }
+
+    internal static unsafe std.am* StringCtor(std.am* self) {
+        *(int*)((nint)self + 16) = 0;
+        *(int*)((nint)self + 20) = 0;
+        aam(self, false, 0u);
+        return self;
+    }
+
+    /// <summary>
+    /// The length is found by scanning to the terminator. For "abc" the scan stops at offset 3,
+    /// giving length 3, and an empty string gives 0 without scanning. _Ptr must not be null.
+    /// </summary>
+    internal static unsafe std.am* StringCtor(std.am* self, sbyte* _Ptr) {
+        *(int*)((nint)self + 16) = 0;
+        *(int*)((nint)self + 20) = 0;
+        aam(self, false, 0u);
+        sbyte* end;
+        uint length;
+        if (*_Ptr == 0) {
+            length = 0u;
+        } else {
+            end = _Ptr;
+            do {
+                end = (sbyte*)((nint)end + 1);
+            } while (*end != 0);
+            length = (uint)(int)((nint)end - (nint)_Ptr);
+        }
+        aal(self, _Ptr, length);
+        return self;
+    }
+
+    /// <summary>
+    /// Releasing with true frees any heap buffer; inline strings have nothing to free.
+    /// </summary>
+    internal static unsafe void StringDestroy(std.am* self) {
+        aam(self, true, 0u);
+    }
+
+    /// <summary>
+    /// Self-assignment is skipped, so the string is never cleared and then copied from itself.
+    /// </summary>
+    internal static unsafe std.am* StringAssign(std.am* self, std.am* _Right) {
+        if ((nint)self != (nint)_Right) {
+            aal(self, _Right, 0u, uint.MaxValue);
+        }
+        return self;
+    }
+
+    /// <summary>
+    /// Compares this string with _Right in the same order as a three-way compare. The length is
+    /// stored at offset 16 and the capacity at offset 20. A capacity of 16 or more means the
+    /// characters live on the heap behind the pointer at offset 0; below 16 they sit inline
+    /// starting at offset 0. For example, "abc" with capacity 15 is read inline.
+    /// </summary>
+    internal static unsafe int StringCompare(std.am* self, std.am* _Right) {
+        sbyte* data;
+        uint length = (uint)(*(int*)((nint)_Right + 16));
+        if (16u <= (uint)(*(int*)((nint)_Right + 20))) {
+            data = *(sbyte**)_Right;
+        } else {
+            data = (sbyte*)_Right;
+        }
+        return zp(self, 0u, (uint)(*(int*)((nint)self + 16)), data, length);
+    }
+
+    internal static unsafe int StringCompare(std.am* self, sbyte* _Ptr) {
+        sbyte* end;
+        uint length;
+        if (*_Ptr == 0) {
+            length = 0u;
+        } else {
+            end = _Ptr;
+            do {
+                end = (sbyte*)((nint)end + 1);
+            } while (*end != 0);
+            length = (uint)(int)((nint)end - (nint)_Ptr);
+        }
+        return zp(self, 0u, (uint)(*(int*)((nint)self + 16)), _Ptr, length);
+    }
+
+    /// <summary>
+    /// Both words are zeroed before the head node is created, so the helper sees a defined empty
+    /// state. The result of the helper then becomes the sentinel at offset 0.
+    /// </summary>
+    internal static unsafe std.ar* TreeCtor(std.ar* self) {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)self = abp((std.bo*)self);
+        return self;
+    }
+
+    internal static unsafe std.be* GetBegin(std.bd* self, std.be* result) {
+        *(int*)result = *(int*)self;
+        return result;
+    }
+
+    /// <summary>
+    /// Zero means nothing is held, so there is nothing to release.
+    /// </summary>
+    internal static unsafe void ReleaseAutoPtr(Poco.av* self) {
+        uint pointer = (uint)(*(int*)self);
+        if (pointer != 0u) {
+            yz(pointer);
+        }
+    }
+
+    internal static unsafe void DeleteHead(std.bi* self) {
+        delete(*(void**)self);
+    }
+
+    internal static unsafe std.bd* TreeCtor(std.bd* self, std.bl* _Parg, std.bm* _Al) {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)self = abp((std.bo*)self);
+        return self;
+    }
+
+    /// <summary>
+    /// When bit 1 of the flags at offset 60 is set, the buffer was allocated here and is deleted.
+    /// Either way, all get and put pointers are then nulled, the word at 56 is cleared, and bit 1
+    /// is dropped, so a repeated call frees nothing twice.
+    /// </summary>
+    internal static unsafe void StringBufTidy(std.bf* self) {
+        if ((*(int*)((nint)self + 60) & 1) != 0) {
+            if (StreamBufPutCurrent((std.az*)self) != null) {
+                StreamBufPutEnd((std.az*)self);
+            } else {
+                StreamBufReadEnd((std.az*)self);
+            }
+            StreamBufReadBegin((std.az*)self);
+            delete((void*)StreamBufReadBegin((std.az*)self));
+        }
+        StreamBufSetRead((std.az*)self, null, null, null);
+        StreamBufSetPut((std.az*)self, null, null);
+        *(int*)((nint)self + 56) = 0;
+        *(int*)((nint)self + 60) = *(int*)((nint)self + 60) & -2;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IteratorEquals(std.ag* self, std.ag* _Right) {
+        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+    }
+
+    internal static unsafe void FreeNode(std.bo* self, std.bn* _Pnode) {
+        delete((void*)_Pnode);
+    }
+
+    /// <summary>
+    /// Translates an open-mode mask into internal state bits. Without bit 1 the buffer gets bit 4.
+    /// Without bit 2 it gets bit 2. Bit 8 is carried over as 8, and bit 4 becomes 16. For example,
+    /// _Mode 3 gives 0, and _Mode 1 gives 2.
+    /// </summary>
+    internal static unsafe int StringBufGetState(std.bf* self, int _Mode) {
+        int state = 0;
+        int initial;
+        if ((_Mode & 1) != 0) {
+            initial = state;
+        } else {
+            initial = 4;
+        }
+        state = initial;
+        if ((_Mode & 2) == 0) {
+            state = state | 2;
+        }
+        if ((_Mode & 8) != 0) {
+            state = state | 8;
+        }
+        if ((_Mode & 4) != 0) {
+            state = state | 16;
+        }
+        return state;
+    }
+
+    internal static unsafe std.br* IteratorCtor(std.br* self, std.bn* _Pnode, std.bq* _Plist) {
+        *(std.bn**)self = _Pnode;
+        return self;
+    }
+
+    /// <summary>
+    /// Erases a tree from _Rootnode down. Recursion goes into the link at offset 8, while the link
+    /// at offset 0 is followed in a loop, which keeps the recursion depth to one side of the tree.
+    /// A nonzero byte at offset 13 marks the sentinel node and stops the walk. The next link is
+    /// read before the node is deleted, because it cannot be read afterwards.
+    /// </summary>
+    internal static unsafe void TreeErase(std.bd* self, std.bn* _Rootnode) {
+        std.bn* next = _Rootnode;
+        if (*(sbyte*)((nint)_Rootnode + 13) == 0) {
+            do {
+                TreeErase(self, *(std.bn**)((nint)next + 8));
+                next = *(std.bn**)next;
+                // The stored value at offset 16 is torn down before its node's memory is released.
+                ack((std.bh*)((nint)_Rootnode + 16), 0u);
+                delete((void*)_Rootnode);
+                _Rootnode = next;
+            } while (*(sbyte*)((nint)next + 13) == 0);
+        }
+    }
+
+    internal static unsafe std.bo* TreeCtor(std.bo* self, std.bm* allocator) {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)self = abp(self);
+        return self;
+    }
+
+    internal static unsafe void AllocatorDestroy(std.bk* self, sbyte** _Ptr) {
+    }
+
+    /// <summary>
+    /// True only when _Left orders strictly before _Right; equal strings give false. This is the
+    /// same inline-or-heap rule as StringCompare, used as the ordering for sorted lookups.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool StringLess(std.am* _Left, std.am* _Right) {
+        sbyte* data;
+        uint length = (uint)(*(int*)((nint)_Right + 16));
+        if (16u <= (uint)(*(int*)((nint)_Right + 20))) {
+            data = *(sbyte**)_Right;
+        } else {
+            data = (sbyte*)_Right;
+        }
+        return (byte)(zp(_Left, 0u, (uint)(*(int*)((nint)_Left + 16)), data, length) < 0 ? 1 : 0) != 0;
+    }
+
+    internal static unsafe void TreeDestroyNode(std.bd* self, std.bn* _Newnode) {
+        ack((std.bh*)((nint)_Newnode + 16), 0u);
+        delete((void*)_Newnode);
+    }
+
+    /// <summary>
+    /// Only statuses 200 to 206 count as success. For example, 204 passes, while 207, 3xx redirects
+    /// and all errors fail. The status is read from offset 28.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsSuccessStatus(CSPHTTPClientResponse* self) {
+        int success;
+        int status = *(int*)((nint)self + 28);
+        if (status >= 200 && status <= 206) {
+            success = 1;
+        } else {
+            success = 0;
+        }
+        return (byte)success != 0;
+    }
+
+    internal static unsafe void SetResponseData(CSPHTTPClientResponse* self, std.am* inRespData) {
+        StringAssign((std.am*)((nint)self + 4), inRespData);
+    }
+
+    /// <summary>
+    /// The ios part is at offset 112 for this stream type.
+    /// </summary>
+    internal static unsafe void DestroyFileStream(std.dp* self) {
+        std.dp* ios = (std.dp*)((nint)self + 112);
+        adi(ios);
+        BasicIosDestroy((std.bb*)ios);
+    }
+
+    /// <summary>
+    /// Self-move is skipped. Otherwise the target is released first, and only then is the source
+    /// taken over, so the target's old heap buffer is not lost.
+    /// </summary>
+    internal static unsafe std.am* StringMoveAssign(std.am* self, std.am* _Right) {
+        if ((nint)self != (nint)_Right) {
+            aam(self, true, 0u);
+            aaj(self, _Right);
+        }
+        return self;
+    }
+
+    /// <summary>
+    /// Releases the held document only when it is set; zero means empty.
+    /// </summary>
+    internal static unsafe void ReleaseDocument(Poco.dq* self) {
+        uint document = (uint)(*(int*)self);
+        if (document != 0u) {
+            acv(document);
+        }
+    }
+
+    /// <summary>
+    /// Both lock and unlock do nothing when no file is attached, so they can be called on a closed
+    /// buffer.
+    /// </summary>
+    internal static unsafe void FileBufLock(std.dr* self) {
+        _iobuf* file = *(_iobuf**)((nint)self + 80);
+        if (file != null) {
+            _lock_file(file);
+        }
+    }
+
+    internal static unsafe void FileBufUnlock(std.dr* self) {
+        _iobuf* file = *(_iobuf**)((nint)self + 80);
+        if (file != null) {
+            _unlock_file(file);
+        }
+    }
+
+    /// <summary>
+    /// First tries to step back inside the current read area. This works when there is room behind
+    /// the cursor and _Meta is either -1 or the byte just read. Failing that, it tries ungetc, but
+    /// only when no converter is set at offset 64. Last of all it falls back to the one-byte slot
+    /// at offset 68. Returns -1 when the character cannot be put back.
+    /// </summary>
+    internal static unsafe int FileBufPutBack(std.dr* self, int _Meta) {
+        if (StreamBufReadCurrent((std.az*)self) != null && (nuint)(nint)StreamBufReadBegin((std.az*)self) < (nuint)(nint)StreamBufReadCurrent((std.az*)self)) {
+            if ((byte)(-1 == _Meta ? 1 : 0) != 0 || (byte)((byte)(*(sbyte*)((nint)StreamBufReadCurrent((std.az*)self) - 1)) == _Meta ? 1 : 0) != 0) {
+                StreamBufStepBack((std.az*)self);
+                int result;
+                // Putting back -1 succeeds with 0, so the caller does not mistake the result for
+                // end of file.
+                if (_Meta == -1) {
+                    result = 0;
+                } else {
+                    result = _Meta;
+                }
+                return result;
+            }
+        }
+        std.dr* putBackChar;
+        _iobuf* file = *(_iobuf**)((nint)self + 80);
+        if (file != null && (byte)(-1 == _Meta ? 1 : 0) == 0) {
+            if (*(int*)((nint)self + 64) == 0) {
+                int pushed;
+                if (ungetc((byte)_Meta, file) == -1) {
+                    pushed = 0;
+                } else {
+                    pushed = 1;
+                }
+                if ((byte)pushed != 0) {
+                    return _Meta;
+                }
+            }
+            putBackChar = (std.dr*)((nint)self + 68);
+            // The single slot can hold only one character; if it is already the read position, a
+            // second put-back fails.
+            if ((nint)StreamBufReadCurrent((std.az*)self) != (nint)putBackChar) {
+                *(sbyte*)putBackChar = (sbyte)_Meta;
+                FileBufSetBack(self);
+                return _Meta;
+            }
+            return -1;
+        }
+        return -1;
+    }
+
+    /// <summary>
+    /// Passing a null buffer with a count of 0 picks mode 4 for setvbuf, while any other buffer
+    /// picks mode 0. The stream state is rebuilt only when setvbuf succeeds; otherwise null is
+    /// returned and the state is left as it was.
+    /// </summary>
+    internal static unsafe std.az* FileBufSetBuffer(std.dr* self, sbyte* _Buffer, long _Count) {
+        int mode;
+        _iobuf* file = *(_iobuf**)((nint)self + 80);
+        if (file != null) {
+            if (_Buffer == null && _Count == 0L) {
+                mode = 4;
+            } else {
+                mode = 0;
+            }
+            if (setvbuf(file, _Buffer, mode, (uint)_Count) == 0) {
+                FileBufInit(self, *(_iobuf**)((nint)self + 80), std.dr._Initfl._Openfl);
+                return (std.az*)self;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// When the locale needs no conversion, the converter slot at offset 64 stays 0; the put-back
+    /// code relies on that 0 before using ungetc.
+    /// </summary>
+    internal static unsafe void FileBufInitCvt(std.dr* self, std.locale* _Loc) {
+        std.ay* codecvt = aeh(_Loc);
+        if (CodecvtAlwaysNoconv((std.codecvt_base*)codecvt)) {
+            *(int*)((nint)self + 64) = 0;
+        } else {
+            *(std.ay**)((nint)self + 64) = codecvt;
+            StreamBufInit((std.az*)self);
+        }
+    }
+
+    internal static unsafe std.bs* PassThrough(std.bs* self, std.bs* value) {
+        return value;
+    }
+
+    /// <summary>
+    /// Assigning the pointer it already holds does nothing, so the held document is not released
+    /// and then kept. Any different, non-null old document is released before the new one is
+    /// stored.
+    /// </summary>
+    internal static unsafe Poco.dq* AssignDocument(Poco.dq* self, Poco.XML.Document* ptr) {
+        uint current = (uint)(*(int*)self);
+        if (!((int)current == (nint)ptr)) {
+            if (current != 0u) {
+                acv(current);
+            }
+            *(Poco.XML.Document**)self = ptr;
+        }
+        return self;
+    }
+
+    /// <summary>
+    /// Sets the byte at 76 only for _Openfl, marking a file this buffer opened. The read and write
+    /// pointers are then tied to the FILE's own pointer and count fields at offsets 8, 0 and 4, so
+    /// reads and writes go through the C runtime buffer directly.
+    /// </summary>
+    internal static unsafe void FileBufInit(std.dr* self, _iobuf* _File, std.dr._Initfl _Which) {
+        _iobuf* count;
+        sbyte** next;
+        int closeFile = _Which == std.dr._Initfl._Openfl ? 1 : 0;
+        *(sbyte*)((nint)self + 76) = (sbyte)closeFile;
+        *(sbyte*)((nint)self + 69) = 0;
+        StreamBufInit((std.az*)self);
+        if (_File != null) {
+            next = (sbyte**)((nint)_File + 8);
+            count = (_iobuf*)((nint)_File + 4);
+            StreamBufInit((std.az*)self, next, (sbyte**)_File, (int*)count, next, (sbyte**)_File, (int*)count);
+        }
+        *(_iobuf**)((nint)self + 80) = _File;
+        *(int*)((nint)self + 72) = nv;
+        *(int*)((nint)self + 64) = 0;
+    }
+
+    /// <summary>
+    /// Restores the read range that FileBufSetBack saved, but only while the one-byte slot is
+    /// active.
+    /// </summary>
+    internal static unsafe void FileBufResetBack(std.dr* self) {
+        if ((nint)StreamBufReadBegin((std.az*)self) == (nint)self + 68) {
+            sbyte* savedBegin = *(sbyte**)((nint)self + 56);
+            StreamBufSetRead((std.az*)self, savedBegin, savedBegin, *(sbyte**)((nint)self + 60));
+        }
+    }
+
+    /// <summary>
+    /// Saves the real read range at offsets 56 and 60 before switching to the one-byte slot, but
+    /// only when the slot is not already active, so the saved range is never overwritten with the
+    /// slot itself. The slot then spans 68 to 69.
+    /// </summary>
+    internal static unsafe void FileBufSetBack(std.dr* self) {
+        std.dr* putBackChar = (std.dr*)((nint)self + 68);
+        if ((nint)StreamBufReadBegin((std.az*)self) != (nint)putBackChar) {
+            *(sbyte**)((nint)self + 56) = StreamBufReadBegin((std.az*)self);
+            *(sbyte**)((nint)self + 60) = StreamBufReadEnd((std.az*)self);
+        }
+        StreamBufSetRead((std.az*)self, (sbyte*)putBackChar, (sbyte*)putBackChar, (sbyte*)((nint)self + 69));
+    }
+
+    internal static unsafe std.aj* StringIteratorCtor(std.aj* self, sbyte* _Parg, std._Container_base0* _Pstring) {
+        *(sbyte**)self = _Parg;
+        return self;
+    }
+
+    /// <summary>
+    /// For input string streams, the ios part is at offset 80.
+    /// </summary>
+    internal static unsafe void DestroyInputStringStream(std.et* self) {
+        std.et* ios = (std.et*)((nint)self + 80);
+        aga(ios);
+        BasicIosDestroy((std.bb*)ios);
+    }
+
+    /// <summary>
+    /// Elements are 4 bytes wide, so the byte distance between last and first is shifted right by
+    /// 2. For example, a distance of 12 bytes gives 3.
+    /// </summary>
+    internal static unsafe uint VectorSize(std.fd* self) {
+        return (uint)(*(int*)((nint)self + 4) - *(int*)self >> 2);
+    }
+
+    /// <summary>
+    /// Copies the counter pointer and the object pointer, then increments the shared count. The
+    /// counter at ptr must not be null, because it is incremented without a check.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe Poco.ex* SharedPtrCopy(Poco.ex* self, Poco.ex* ptr) {
+        int* counter = *(int**)ptr;
+        *(int**)self = counter;
+        *(int*)((nint)self + 4) = *(int*)((nint)ptr + 4);
+        InterlockedIncrement(counter);
+        return self;
+    }
+
+    /// <summary>
+    /// The list starts as one sentinel node created by the helper; offset 4 holds the element
+    /// count, which begins at 0.
+    /// </summary>
+    internal static unsafe std.fc* ListCtor(std.fc* self) {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)self = ait((std.fy*)self, 0, 0);
+        return self;
+    }
+
+    internal static unsafe std.ek* GetBegin(std.fc* self, std.ek* result) {
+        *(int*)result = *(int*)self;
+        return result;
+    }
+
+    internal static unsafe void StringVectorDestroy(std.fj* self) {
+        StringVectorTidy(self);
+    }
+
+    internal static unsafe void DeleteHead(std.fk* self) {
+        delete(*(void**)self);
+    }
+
+    internal static unsafe void DeleteHead(std.fl* self) {
+        delete(*(void**)self);
+    }
+
+    internal static unsafe void DeleteHead(std.fm* self) {
+        delete(*(void**)self);
+    }
+
+    internal static unsafe void DeleteHead(std.fn* self) {
+        delete(*(void**)self);
+    }
+
+    /// <summary>
+    /// Destroys each Var in [_First, _Last) in steps of 4 bytes. An empty range, where _First
+    /// equals _Last, destroys nothing.
+    /// </summary>
+    internal static unsafe void DestroyVarRange(std.fd* self, Poco.Dynamic.Var* _First, Poco.Dynamic.Var* _Last) {
+        Poco.Dynamic.Var* current = _First;
+        if ((nint)_First != (nint)_Last) {
+            do {
+                VarDestroy(current);
+                current = (Poco.Dynamic.Var*)((nint)current + 4);
+            } while ((nint)current != (nint)_Last);
+        }
+    }
+
+    /// <summary>
+    /// Only acts when storage exists. The elements are destroyed before the block is deleted, and
+    /// the three pointers are then cleared so a second call does nothing.
+    /// </summary>
+    internal static unsafe void VarVectorTidy(std.fd* self) {
+        if (*(int*)self != 0) {
+            OrphanAll((std._Container_base0*)self);
+            DestroyVarRange(self, *(Poco.Dynamic.Var**)self, *(Poco.Dynamic.Var**)((nint)self + 4));
+            delete(*(void**)self);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+        }
+    }
+
+    internal static unsafe std.fr* GetBegin(std.ey* self, std.fr* result) {
+        *(int*)result = *(int*)self;
+        return result;
+    }
+
+    internal static unsafe std.fl* ListCtor(std.fl* self, std.fs* _Al) {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)self = ais((std.ft*)self, 0, 0);
+        return self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IteratorEquals(std.fi* self, std.fi* _Right) {
+        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+    }
+
+    internal static unsafe std.fw* GetBegin(std.fc* self, std.fw* result) {
+        *(int*)result = *(int*)self;
+        return result;
+    }
+
+    internal static unsafe std.fm* ListCtor(std.fm* self, std.fx* _Al) {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)self = ait((std.fy*)self, 0, 0);
+        return self;
+    }
+
+    internal static unsafe std.gd* GetBegin(std.gc* self, std.gd* result) {
+        *(int*)result = *(int*)self;
+        return result;
+    }
+
+    internal static unsafe std.fn* ListCtor(std.fn* self, std.gh* _Al) {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)self = aiu((std.gi*)self, 0, 0);
+        return self;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IteratorEquals(std.ek* self, std.ek* _Right) {
+        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+    }
+
+    /// <summary>
+    /// Same order as VarVectorTidy: strings first, then the block, then the three pointers are
+    /// zeroed.
+    /// </summary>
+    internal static unsafe void StringVectorTidy(std.fj* self) {
+        if (*(int*)self != 0) {
+            OrphanAll((std._Container_base0*)self);
+            DestroyStringRange(self, *(std.am**)self, *(std.am**)((nint)self + 4));
+            delete(*(void**)self);
+            *(int*)self = 0;
+            *(int*)((nint)self + 4) = 0;
+            *(int*)((nint)self + 8) = 0;
+        }
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IteratorEquals(std.em* self, std.em* _Right) {
+        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+    }
+
+    internal static unsafe void FreeNode(std.ft* self, std.fv* _Pnode) {
+        delete((void*)_Pnode);
+    }
+
+    internal static unsafe void DestroyStringNode(std.fm* self, std.gb* _Pnode) {
+        aam((std.am*)((nint)_Pnode + 8), true, 0u);
+        delete((void*)_Pnode);
+    }
+
+    internal static unsafe void FreeNode(std.fy* self, std.gb* _Pnode) {
+        delete((void*)_Pnode);
+    }
+
+    internal static unsafe void FreeNode(std.gi* self, std.gm* _Pnode) {
+        delete((void*)_Pnode);
+    }
+
+    internal static unsafe std.el* IteratorCtor(std.el* self, std.gb* _Pnode, std.ga* _Plist) {
+        *(std.gb**)self = _Pnode;
+        return self;
+    }
+
+    /// <summary>
+    /// Same pattern as DestroyVarRange with 24-byte strings: 16 bytes of inline buffer, plus the
+    /// length at 16, plus the capacity at 20.
+    /// </summary>
+    internal static unsafe void DestroyStringRange(std.fj* self, std.am* _First, std.am* _Last) {
+        std.am* current = _First;
+        if ((nint)_First != (nint)_Last) {
+            do {
+                aam(current, true, 0u);
+                current = (std.am*)((nint)current + 24);
+            } while ((nint)current != (nint)_Last);
+        }
+    }
+
+    internal static unsafe std.ej* IteratorCtor(std.ej* self, std.fv* _Pnode, std.fu* _Plist) {
+        *(std.fv**)self = _Pnode;
+        return self;
+    }
+
+    internal static unsafe std.en* IteratorCtor(std.en* self, std.gm* _Pnode, std.gn* _Plist) {
+        *(std.gm**)self = _Pnode;
+        return self;
+    }
+
+    internal static unsafe std.gk* IteratorCtor(std.gk* self, std.ge* _Pnode, std.gl* _Plist) {
+        *(std.ge**)self = _Pnode;
+        return self;
+    }
+
+    internal static unsafe void TreeDestroyNode(std.gc* self, std.ge* _Newnode) {
+        akh((std.gj*)((nint)_Newnode + 16));
+        delete((void*)_Newnode);
+    }
+
+    internal static unsafe void RegisterExitHandler() {
+        _atexit_m((delegate*<void>)(&ako));
+    }
+
+    internal static void Uninitialize() {
+        ShutdownSsl();
+    }
+
+    /// <summary>
+    /// A null pointer is skipped, so the host can free a string it never received.
+    /// </summary>
+    internal static unsafe void FreeString(sbyte* str) {
+        if (str != null) {
+            FreeMemory((void*)str);
+        }
+    }
+
+    /// <summary>
+    /// Frees numOfStrings strings and then the array that holds them. A null list is ignored. Each
+    /// element is passed to FreeMemory without a check of its own, so the call depends on
+    /// FreeMemory accepting null for empty slots.
+    /// </summary>
+    internal static unsafe void FreeStringList(sbyte** list, uint numOfStrings) {
+        if (list != null) {
+            uint index = 0u;
+            if (0u < numOfStrings) {
+                do {
+                    FreeMemory(list[index]);
+                    index = index + 1u;
+                } while (index < numOfStrings);
+            }
+            FreeMemory((void*)list);
+        }
+    }
+
+    /// <summary>
+    /// Frees a connection array. Only the string at offset 0 of each entry is owned here, and it is
+    /// freed with FreeMemory when not null. The entry goes through delete, and the array through
+    /// FreeMemory. As in FreeFailedAttachmentList, entries are not null-checked, so every slot
+    /// below numOfConnections must be valid.
+    /// </summary>
+    internal static unsafe void FreeConnectionList(SSCMIPConnectionDetails** connections, uint numOfConnections) {
+        if (connections != null) {
+            uint index = 0u;
+            if (0u < numOfConnections) {
+                do {
+                    sbyte* text;
+                    SSCMIPConnectionDetails* connection = connections[index];
+                    text = *(sbyte**)connection;
+                    if (text != null) {
+                        FreeMemory((void*)text);
+                    }
+                    delete((void*)connection);
+                    index = index + 1u;
+                } while (index < numOfConnections);
+            }
+            FreeMemory((void*)connections);
+        }
+    }
+
+    /// <summary>
+    /// Releases one issue record handed to the host: each of the five string fields at offsets 0,
+    /// 4, 8, 12 and 16 is freed with FreeMemory when it is not null, then the record itself is
+    /// released with delete. A null issue is ignored, so callers may pass whatever the host handed
+    /// back. Because the fields go through FreeMemory and the record through delete, the two must
+    /// be released by these two separate routines and not swapped.
+    /// </summary>
+    internal static unsafe void FreeIssue(SSCMIPIssue* issue) {
+        if (issue != null) {
+            sbyte* thirdField, secondField, fourthField, fifthField;
+            sbyte* firstField = *(sbyte**)issue;
+            if (firstField != null) {
+                FreeMemory((void*)firstField);
+            }
+            fifthField = *(sbyte**)((nint)issue + 16);
+            if (fifthField != null) {
+                FreeMemory((void*)fifthField);
+            }
+            fourthField = *(sbyte**)((nint)issue + 12);
+            if (fourthField != null) {
+                FreeMemory((void*)fourthField);
+            }
+            secondField = *(sbyte**)((nint)issue + 4);
+            if (secondField != null) {
+                FreeMemory((void*)secondField);
+            }
+            thirdField = *(sbyte**)((nint)issue + 8);
+            if (thirdField != null) {
+                FreeMemory((void*)thirdField);
+            }
+            // The record is released only after all five fields have been read and freed;
+            // releasing it first would leave the field pointers to be read from memory that is
+            // already gone.
+            delete((void*)issue);
+        }
+    }
+
+    /// <summary>
+    /// Frees an issue array of numOfIssues entries. A null array is ignored, and null entries
+    /// inside it are skipped. The array itself goes back through FreeMemory only after every entry
+    /// has been released. With numOfIssues of 0, only the array is freed.
+    /// </summary>
+    internal static unsafe void FreeIssueList(SSCMIPIssue** issues, uint numOfIssues) {
+        if (issues != null) {
+            uint index = 0u;
+            // The count is tested before the do/while loop, so a count of 0 never reads issues[0].
+            if (0u < numOfIssues) {
+                do {
+                    SSCMIPIssue* issue = issues[index];
+                    if (issue != null) {
+                        FreeIssue(issue);
+                    }
+                    index = index + 1u;
+                } while (index < numOfIssues);
+            }
+            FreeMemory((void*)issues);
+        }
+    }
+
+    /// <summary>
+    /// Frees a failed-attachment array. Each entry holds three string fields at offsets 0, 4 and 8;
+    /// each is freed with FreeMemory when set, and then the entry itself is released with delete.
+    /// Unlike FreeIssueList, entries are read without a null check, so every slot up to
+    /// numOfFailedAttachments must point to a record.
+    /// </summary>
+    internal static unsafe void FreeFailedAttachmentList(SSCMIPFailedIssueAttachment** failedAttachments, uint numOfFailedAttachments) {
+        if (failedAttachments != null) {
+            SSCMIPFailedIssueAttachment* attachment;
+            uint index = 0u;
+            if (0u < numOfFailedAttachments) {
+                do {
+                    attachment = failedAttachments[index];
+                    sbyte* firstField, thirdField;
+                    sbyte* secondField = *(sbyte**)((nint)attachment + 4);
+                    if (secondField != null) {
+                        FreeMemory((void*)secondField);
+                    }
+                    thirdField = *(sbyte**)((nint)attachment + 8);
+                    if (thirdField != null) {
+                        FreeMemory((void*)thirdField);
+                    }
+                    firstField = *(sbyte**)attachment;
+                    if (firstField != null) {
+                        FreeMemory((void*)firstField);
+                    }
+                    // The entry is deleted only after all three of its fields have been read.
+                    delete((void*)attachment);
+                    index = index + 1u;
+                } while (index < numOfFailedAttachments);
+            }
+            // The outer array is freed last, after every entry has been read through it.
+            FreeMemory((void*)failedAttachments);
+        }
+    }
+
+    /// <summary>
+    /// Returns a copy allocated with AllocateMemory, which the host releases through FreeString.
+    /// The size counts the terminator: for "abc", end - pStr is 3 and size is 4. An empty string
+    /// still gets a 1-byte buffer. pStr must not be null, because it is read before any check.
+    /// </summary>
+    internal static unsafe sbyte* CopyAndAllocStr(sbyte* pStr) {
+        sbyte* end = pStr;
+        if (*pStr != 0) {
+            do {
+                end = (sbyte*)((nint)end + 1);
+            } while (*end != 0);
+        }
+        sbyte* copy;
+        // The +1 leaves room for the terminator that strcpy_s writes; without it, strcpy_s would
+        // fail on every input.
+        int size = (int)((nint)end - (nint)pStr + 1);
+        copy = (sbyte*)AllocateMemory((uint)size);
+        strcpy_s(copy, (uint)size, pStr);
+        return copy;
+    }
+
+    internal static unsafe void DeleteHead(std.gf* self) {
+        delete(*(void**)self);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IteratorEquals(std.go* self, std.go* _Right) {
+        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+    }
+
+    internal static unsafe std.gc* TreeCtor(std.gc* self, std.bl* _Parg, std.hi* _Al) {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)self = alb((std.gs*)self);
+        return self;
+    }
+
+    internal static unsafe void FreeNode(std.gs* self, std.ge* _Pnode) {
+        delete((void*)_Pnode);
+    }
+
+    /// <summary>
+    /// Same walk as the other TreeErase: a nonzero byte at offset 13 ends it, and the link at
+    /// offset 0 is saved before the node is deleted.
+    /// </summary>
+    internal static unsafe void TreeErase(std.gc* self, std.ge* _Rootnode) {
+        std.ge* next = _Rootnode;
+        if (*(sbyte*)((nint)_Rootnode + 13) == 0) {
+            do {
+                TreeErase(self, *(std.ge**)((nint)next + 8));
+                next = *(std.ge**)next;
+                akh((std.gj*)((nint)_Rootnode + 16));
+                delete((void*)_Rootnode);
+                _Rootnode = next;
+            } while (*(sbyte*)((nint)next + 13) == 0);
+        }
+    }
+
+    /// <summary>
+    /// When the load reason is unknown (uint.MaxValue), loading is allowed. Otherwise it is refused
+    /// during reasons 0 and 1 and allowed for any other reason.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsSafeToLoad() {
+        int reasonKnown;
+        if (__native_dllmain_reason == uint.MaxValue) {
+            reasonKnown = 0;
+        } else {
+            reasonKnown = 1;
+        }
+        if ((byte)reasonKnown == 0) {
+            return true;
+        }
+        int result;
+        if ((byte)(__native_dllmain_reason == 1u ? 1 : 0) == 0 && (byte)(__native_dllmain_reason == 0u ? 1 : 0) == 0) {
+            result = 1;
+        } else {
+            result = 0;
+        }
+        return (byte)result != 0;
+    }
+
+    internal static void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException) {
+        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+    }
+
+    internal static void ThrowModuleLoadException(string errorMessage) {
+        throw new b.ModuleLoadException(errorMessage);
+    }
+
+    internal static void ThrowModuleLoadException(string errorMessage, System.Exception innerException) {
+        throw new b.ModuleLoadException(errorMessage, innerException);
+    }
+
+    internal static void RegisterModuleUninitializer(System.EventHandler handler) {
+        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+    }
+
+    /// <summary>
+    /// Copies a native GUID field by field: 4 bytes, then two 2-byte fields, then 8 single bytes.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe System.Guid ToGuid(_GUID* guid) {
+        System.Guid result = new System.Guid((uint)(*(int*)guid), *(ushort*)((nint)guid + 4), *(ushort*)((nint)guid + 6), *(byte*)((nint)guid + 8), *(byte*)((nint)guid + 9), *(byte*)((nint)guid + 10), *(byte*)((nint)guid + 11), *(byte*)((nint)guid + 12), *(byte*)((nint)guid + 13), *(byte*)((nint)guid + 14), *(byte*)((nint)guid + 15));
+        return result;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe int DefaultDomainCallback(void* cookie) {
+        System.GC.KeepAlive((object)int.MaxValue);
+        return 0;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool NeedsNativeInit() {
+        int result;
+        if (aln() && !xn || alo() && !xp && __native_startup_state == __enative_startup_state.__uninitialized) {
+            result = 1;
+        } else {
+            result = 0;
+        }
+        return (byte)result != 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsNativeInitialized() {
+        return xo;
+    }
+
+    internal static void ResetInitialized() {
+        isInitialized = 0;
+    }
+
+    internal static void ResetUninitialized() {
+        isUninitialized = 0;
+    }
+
+    internal static void ResetInitializedFlag() {
+        initializedFlag = false;
+    }
+
+    internal static void ResetThirdProgressState() {
+        thirdProgressState = b.Progress.State.Uninitialized;
+    }
+
+    internal static void ResetSecondProgressState() {
+        secondProgressState = b.Progress.State.Uninitialized;
+    }
+
+    internal static void ResetFourthProgressState() {
+        fourthProgressState = b.Progress.State.Uninitialized;
+    }
+
+    internal static void ResetFirstProgressState() {
+        firstProgressState = b.Progress.State.Uninitialized;
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* self) {
+        GcHandleSet((hm*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        alr();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void InitializeUninitializer(b.LanguageSupport* self) {
+        GcHandleSet((hm*)self, "The C++ module failed to load during registration for the unload events.\n");
+        RegisterModuleUninitializer(new System.EventHandler(OnDomainUnload));
+    }
+
+    [System.Security.SecurityCritical]
+    internal static void RunAppExitCallbacks() {
+        _app_exit_callback();
+    }
+
+    /// <summary>
+    /// Runs the exit callbacks first. The C runtime is shut down, and the startup state reset, only
+    /// when the flag set during startup says this code brought it up.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    internal static unsafe int ExitDefaultDomain(void* cookie) {
+        _exit_callback();
+        xn = false;
+        if (xt) {
+            _cexit();
+            __native_startup_state = __enative_startup_state.__uninitialized;
+            xt = false;
+        }
+        xp = false;
+        return 0;
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Security.SecurityCritical]
+    [System.Runtime.ConstrainedExecution.PrePrepareMethod]
+    internal static void OnDomainUnload(object source, System.EventArgs arguments) {
+        // Runs at most once per domain. The exchange lets only the first caller through, and only
+        // after initialization has set isInitialized. The shared counter decides whether this
+        // domain is the last one, and only then does the final teardown run.
+        if (isInitialized != 0 && System.Threading.Interlocked.Exchange(ref isUninitialized, 1) == 0) {
+            bool isLastDomain = System.Threading.Interlocked.Decrement(ref xq) == 0;
+            RunAppExitCallbacks();
+            if ((byte)(isLastDomain ? 1 : 0) != 0) {
+                ami();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Undoes one domain's count after a failed load. If the cleanup itself throws, that exception
+    /// is wrapped together with the original one instead of replacing it.
+    /// </summary>
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void CleanupAfterFailure(b.LanguageSupport* self, System.Exception innerException) {
+        try {
+            bool isLastDomain = (byte)(System.Threading.Interlocked.Decrement(ref xq) == 0 ? 1 : 0) != 0;
+            RunAppExitCallbacks();
+            if (isLastDomain) {
+                ami();
+            }
+        } catch (System.Exception nestedException) {
+            ThrowNestedModuleLoadException(innerException, nestedException);
+        } catch {
+            ThrowNestedModuleLoadException(innerException, null);
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe b.LanguageSupport* LanguageSupportCtor(b.LanguageSupport* self) {
+        GcHandleCtor((hm*)self);
+        return self;
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe void LanguageSupportDestroy(b.LanguageSupport* self) {
+        GcHandleDestroy((hm*)self);
+    }
+
+    /// <summary>
+    /// The domain counter is incremented inside a finally block, so the increment cannot be
+    /// interrupted and the counted flag always matches the counter. On failure, cleanup runs only
+    /// when the count was actually taken, and then a module-load exception is thrown that carries
+    /// the message last stored in the handle.
+    /// </summary>
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* self) {
+        bool counted = false;
+        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+        try {
+            // The message is stored before any work starts, so a failure at any later step still
+            // reports which stage it was in.
+            GcHandleSet((hm*)self, "The C++ module failed to load.\n");
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            try {
+            } finally {
+                System.Threading.Interlocked.Increment(ref xq);
+                counted = true;
+            }
+            amf(self);
+        } catch (System.Exception exception) {
+            if (counted) {
+                CleanupAfterFailure(self, exception);
+            }
+            ThrowModuleLoadException(GcHandleGet((hm*)self), exception);
+        } catch {
+            if (counted) {
+                CleanupAfterFailure(self, null);
+            }
+            ThrowModuleLoadException(GcHandleGet((hm*)self), (System.Exception)null);
+        }
+    }
+
+    /// <summary>
+    /// The handle starts out pointing at null and is filled later by GcHandleSet; it must be freed
+    /// through GcHandleDestroy.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe hm* GcHandleCtor(hm* self) {
+        System.IntPtr handle = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        *(void**)self = handle.ToPointer();
+        return self;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void GcHandleDestroy(hm* self) {
+        // The handle is kept in 32 bits. After it is freed the slot is zeroed, so the stale value
+        // is not reused.
+        nint pointer = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        handle.Free();
+        *(int*)self = 0;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe hm* GcHandleSet(hm* self, string value) {
+        nint pointer = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        handle.Target = (object)value;
+        return self;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe string GcHandleGet(hm* self) {
+        nint pointer = new System.IntPtr(*(int*)self);
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        return (string)handle.Target;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe System.ValueType GetLockHandle() {
+        if (lockHandle != null) {
+            nint pointer = new System.IntPtr(lockHandle);
+            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
+        }
+        return null;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void SetLockObject(object value) {
+        lockHandle = null;
+        amv(value);
+    }
+
+    [System.Security.SecuritySafeCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool LockExists() {
+        int exists;
+        if (amw() == null) {
+            exists = 0;
+        } else {
+            exists = 1;
+        }
+        return (byte)exists != 0;
+    }
+
+    /// <summary>
+    /// The first reference creates the lock object and resets the count to 0. Every call then adds
+    /// one, so the count equals the number of unmatched InitializeLock calls.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static void AddLockRef() {
+        if (!LockExists()) {
+            SetLockObject(new object());
+            lockRefCount = 0;
+        }
+        lockRefCount = lockRefCount + 1;
+    }
+
+    /// <summary>
+    /// The lock is dropped only when the count returns to 0; calls must pair with AddLockRef.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static void ReleaseLockRef() {
+        lockRefCount = lockRefCount - 1;
+        if (lockRefCount == 0) {
+            amx();
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static void EnterLock() {
+        System.Threading.Monitor.Enter(amw());
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void ExitLock() {
+        System.Threading.Monitor.Exit(amw());
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool TryEnterLock() {
+        // Enters only when a lock exists. The return value tells the caller whether a matching
+        // exit is owed.
+        bool entered = false;
+        if (LockExists()) {
+            EnterLock();
+            entered = true;
+        }
+        return entered;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool TryExitLock() {
+        bool exited = false;
+        if (LockExists()) {
+            ExitLock();
+            exited = true;
+        }
+        return exited;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool InitializeLock() {
+        AddLockRef();
+        return LockExists();
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void TerminateLock() {
+        ReleaseLockRef();
+    }
+
+    /// <summary>
+    /// Allocates a 128-byte table of function pointers, which holds 32 entries of 4 bytes. Begin
+    /// and end start out equal, meaning the table is empty. The stored pointer is encoded, so it
+    /// must be decoded before use.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe int _initatexit_m() {
+        bool lockReady = true;
+        int result = 0;
+        if (InitializeLock() == lockReady) {
+            System.IntPtr table = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
+            xy = (delegate*<void>*)EncodePointer(table.ToPointer());
+            xz = xy;
+            xx = 32u;
+            result = 1;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// The same 128-byte, 32-entry table is set up per domain. Unlike _initatexit_m, this returns 1
+    /// even when the lock could not be set up.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe int _initatexit_app_domain() {
+        bool lockReady = true;
+        if (InitializeLock() == lockReady) {
+            System.IntPtr table = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
+            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(table.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32u;
+        }
+        return 1;
+    }
+
+    /// <summary>
+    /// Each node is unlinked from the head before it is torn down and freed, so the list stays
+    /// valid if the walk stops part way.
+    /// </summary>
+    internal static unsafe void TidyFacets(std._Fac_tidy_reg_t* self) {
+        if (ye != null) {
+            do {
+                std._Fac_node* node = ye;
+                ye = *(std._Fac_node**)ye;
+                ani(node);
+                delete((void*)node);
+            } while (ye != null);
+        }
+    }
+
+    internal static unsafe void RegisterFacetExitHandler() {
+        _atexit_m((delegate*<void>)(&anl));
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static System.ModuleHandle CurrentModuleHandle() {
+        return typeof(b.ThisModule).Module.ModuleHandle;
+    }
+
+    /// <summary>
+    /// The pointer passed in is really a metadata token of this module. It is resolved to a
+    /// callable address at run time.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken) {
+        System.IntPtr functionPointer;
+        System.RuntimeMethodHandle methodHandle;
+        System.ModuleHandle moduleHandle = CurrentModuleHandle();
+        methodHandle = moduleHandle.ResolveMethodHandle((int)(nint)methodToken);
+        functionPointer = methodHandle.GetFunctionPointer();
+        return (delegate*<void*>)functionPointer.ToPointer();
+    }
+}
