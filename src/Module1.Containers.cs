@@ -1,0 +1,62 @@
+// The module's containers. Tree node: left 0, parent 4, right 8, colour byte 12, is-head byte 13,
+// value at 16. List: head node at 0, count at 4; list node: next 0, previous 4, value at 8.
+internal partial class Module1 {
+    internal static unsafe int abp(std.bo* self) {
+        return NewHeadNode((uint)sizeof(std.bn));
+    }
+
+    internal static unsafe int alb(std.gs* self) {
+        return NewHeadNode((uint)sizeof(std.ge));
+    }
+
+    /// <summary>
+    /// A tree's head node links to itself three ways, is black (1) and is marked as the head.
+    /// </summary>
+    internal static unsafe int NewHeadNode(uint size) {
+        void* node = @new(size);
+        *(void**)node = node;
+        *(void**)((nint)node + 4) = node;
+        *(void**)((nint)node + 8) = node;
+        *(sbyte*)((nint)node + 12) = 1;
+        *(sbyte*)((nint)node + 13) = 1;
+        return (int)node;
+    }
+
+    /// <summary>
+    /// Tears down a stored string pair: the key at 0, the value at 24.
+    /// </summary>
+    internal static unsafe void ack(std.bh* self, uint flags) {
+        aam((std.am*)self, true, 0u);
+        aam((std.am*)((nint)self + 24), true, 0u);
+    }
+
+    /// <summary>
+    /// Tears down a stored string and Var pair: the key at 0, the Var at 24.
+    /// </summary>
+    internal static unsafe void akh(std.gj* self) {
+        aam((std.am*)self, true, 0u);
+        VarDestroy((Poco.Dynamic.Var*)((nint)self + 24));
+    }
+
+    internal static unsafe int ait(std.fy* self, int _Next, int _Prev) {
+        return NewListNode((uint)sizeof(std.gb), _Next, _Prev);
+    }
+
+    internal static unsafe int ais(std.ft* self, int _Next, int _Prev) {
+        return NewListNode((uint)sizeof(std.fv), _Next, _Prev);
+    }
+
+    internal static unsafe int aiu(std.gi* self, int _Next, int _Prev) {
+        return NewListNode((uint)sizeof(std.gm), _Next, _Prev);
+    }
+
+    /// <summary>
+    /// A list node linked to the given next and previous nodes, or to itself where 0 is given.
+    /// </summary>
+    internal static unsafe int NewListNode(uint size, int _Next, int _Prev) {
+        void* node = @new(size);
+        *(int*)node = _Next != 0 ? _Next : (int)node;
+        *(int*)((nint)node + 4) = _Prev != 0 ? _Prev : (int)node;
+        return (int)node;
+    }
+}

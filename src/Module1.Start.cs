@@ -1,0 +1,234 @@
+// The module's own start and stop: what a loaded mixed module runs first, and the exit tables
+// that it runs when the domain or the process ends.
+internal partial class Module1 {
+    internal static bool xn;
+
+    internal static bool xo;
+
+    internal static bool xp;
+
+    internal static bool xt;
+
+    internal static int xq;
+
+    internal static uint xx;
+
+    // The exit table's pointers are void*: the 32-bit Mono cannot resolve a field whose type is a
+    // function pointer.
+    internal static unsafe void* xy;
+
+    internal static unsafe void* xz;
+
+    internal static unsafe std._Fac_node* ye;
+
+    internal static int nv;
+
+    internal static __enative_startup_state __native_startup_state;
+
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+
+    /// <summary>
+    /// The per-process initializers, by metadata token, in the order that they run.
+    /// </summary>
+    internal static readonly int[] xr = { new System.Action(RegisterExitHandler).Method.MetadataToken, new System.Action(RegisterFacetExitHandler).Method.MetadataToken };
+
+    /// <summary>
+    /// Loading the module starts it: the first use of any member runs this once.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    static unsafe Module1() {
+        b.LanguageSupport languageSupport;
+        LanguageSupportCtor(&languageSupport);
+        try {
+            InitializeLanguageSupport(&languageSupport);
+        } finally {
+            LanguageSupportDestroy(&languageSupport);
+        }
+    }
+
+    /// <summary>
+    /// The stages of the start, each storing the message that its failure reports before it runs.
+    /// The native and per-process stages run in the default domain only; another domain asks the
+    /// default domain to run them when they have not run yet.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    internal static unsafe void amf(b.LanguageSupport* self) {
+        ResetInitialized();
+        ResetUninitialized();
+        ResetInitializedFlag();
+        ResetFirstProgressState();
+        ResetSecondProgressState();
+        ResetThirdProgressState();
+        ResetFourthProgressState();
+        initializedFlag = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (initializedFlag) {
+            xo = true;
+        }
+        GcHandleSet((hm*)self, "The C++ module failed to load during vtable initialization.\n");
+        firstProgressState = b.Progress.State.Started;
+        firstProgressState = b.Progress.State.Completed;
+        if (initializedFlag) {
+            GcHandleSet((hm*)self, "The C++ module failed to load during native initialization.\n");
+            secondProgressState = b.Progress.State.Started;
+            if (!IsSafeToLoad() || __native_startup_state == __enative_startup_state.__initializing) {
+                ThrowModuleLoadException(GcHandleGet((hm*)self));
+            }
+            if (__native_startup_state == __enative_startup_state.__uninitialized) {
+                __native_startup_state = __enative_startup_state.__initializing;
+                __native_startup_state = __enative_startup_state.__initialized;
+                xt = true;
+            }
+            xp = true;
+            secondProgressState = b.Progress.State.Completed;
+            GcHandleSet((hm*)self, "The C++ module failed to load during process initialization.\n");
+            thirdProgressState = b.Progress.State.Started;
+            _initatexit_m();
+            foreach (int token in xr) {
+                ((delegate*<void>)ResolveMethodPointer((delegate*<void*>)token))();
+            }
+            xn = true;
+            thirdProgressState = b.Progress.State.Completed;
+        } else if (NeedsNativeInit()) {
+            InitializeDefaultAppDomain(self);
+        }
+        GcHandleSet((hm*)self, "The C++ module failed to load during appdomain initialization.\n");
+        fourthProgressState = b.Progress.State.Started;
+        _initatexit_app_domain();
+        fourthProgressState = b.Progress.State.Completed;
+        isInitialized = 1;
+        InitializeUninitializer(self);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool aln() {
+        return xr.Length != 0;
+    }
+
+    /// <summary>
+    /// The native part of this module has no initializers of its own.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool alo() {
+        return false;
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe void alr() {
+        DefaultDomainCallback(null);
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe void ami() {
+        if (xo) {
+            ExitDefaultDomain(null);
+        }
+    }
+
+    /// <summary>
+    /// Appends the encoded function to the process exit table, doubling the table when it is full.
+    /// Returns -1 when there is no table to append to.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    internal static unsafe int _atexit_m(delegate*<void> func) {
+        int result = -1;
+        TryEnterLock();
+        try {
+            void** begin = (void**)DecodePointer(xy);
+            void** end = (void**)DecodePointer(xz);
+            if (begin != null) {
+                uint count = (uint)(end - begin);
+                if (count == xx) {
+                    begin = (void**)System.Runtime.InteropServices.Marshal.ReAllocHGlobal((System.IntPtr)begin, (System.IntPtr)(xx * 2u * 4u)).ToPointer();
+                    xx = xx * 2u;
+                    end = begin + count;
+                    xy = EncodePointer(begin);
+                }
+                *end = EncodePointer(func);
+                xz = EncodePointer(end + 1);
+                result = 0;
+            }
+        } finally {
+            TryExitLock();
+        }
+        return result;
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe void _exit_callback() {
+        if (xx != 0u) {
+            RunExitTable((void**)DecodePointer(xy), (void**)DecodePointer(xz));
+            xy = null;
+            xz = null;
+            xx = 0u;
+            TerminateLock();
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe void _app_exit_callback() {
+        if (__exit_list_size_app_domain != 0u) {
+            RunExitTable((void**)DecodePointer(__onexitbegin_app_domain), (void**)DecodePointer(__onexitend_app_domain));
+            __onexitbegin_app_domain = null;
+            __onexitend_app_domain = null;
+            __exit_list_size_app_domain = 0u;
+            TerminateLock();
+        }
+    }
+
+    /// <summary>
+    /// Runs a decoded exit table from its last entry to its first, then frees it. The entries are
+    /// read as void* since this runtime cannot size a function-pointer element.
+    /// </summary>
+    internal static unsafe void RunExitTable(void** begin, void** end) {
+        try {
+            while (end > begin) {
+                end = end - 1;
+                ((delegate*<void>)DecodePointer(*end))();
+            }
+        } finally {
+            System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)begin);
+        }
+    }
+
+    internal static void ako() {
+        Uninitialize();
+    }
+
+    internal static unsafe void anl() {
+        TidyFacets(null);
+    }
+
+    /// <summary>
+    /// A facet-list node lets go of its facet: the facet's count at 4 goes down by one, and the
+    /// facet is deleted when that leaves 0.
+    /// </summary>
+    internal static unsafe void ani(std._Fac_node* self) {
+        void* facet = *(void**)((nint)self + 4);
+        if (InterlockedDecrement((int*)((nint)facet + 4)) == 0) {
+            delete(facet);
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe void amv(object value) {
+        lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
+    }
+
+    [System.Security.SecurityCritical]
+    internal static object amw() {
+        System.ValueType handle = GetLockHandle();
+        if (handle == null) {
+            return null;
+        }
+        return ((System.Runtime.InteropServices.GCHandle)handle).Target;
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe void amx() {
+        System.ValueType handle = GetLockHandle();
+        if (handle != null) {
+            ((System.Runtime.InteropServices.GCHandle)handle).Free();
+            lockHandle = null;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+// The module's stream buffers. A stream's buffer lies just before its ios part: a string buffer
+// (the runtime's 56 bytes, then its own words at 56 and 60) 64 bytes before, a file buffer 84.
+internal partial class Module1 {
+    /// <summary>
+    /// The locale's codecvt facet. It is made once, under the locale lock, and put on the facet
+    /// list, which TidyFacets frees at unload; aeh is the only one to put a facet there, so the
+    /// list's first facet is the one made.
+    /// </summary>
+    internal static unsafe std.ay* aeh(std.locale* _Loc) {
+        LockitEnter(0);
+        try {
+            if (ye == null) {
+                std.locale.facet* facet = null;
+                CodecvtGetCategory(&facet, _Loc);
+                InterlockedIncrement((int*)((nint)facet + 4));
+                std._Fac_node* node = (std._Fac_node*)@new((uint)sizeof(std._Fac_node));
+                *(std._Fac_node**)node = ye;
+                *(std.locale.facet**)((nint)node + 4) = facet;
+                ye = node;
+            }
+            return *(std.ay**)((nint)ye + 4);
+        } finally {
+            LockitLeave(0);
+        }
+    }
+
+    /// <summary>
+    /// Given the string stream's ios part: its string buffer is tidied and destroyed.
+    /// </summary>
+    internal static unsafe void aaa(std.aw* self) {
+        std.bf* buffer = (std.bf*)((nint)self - 64);
+        StringBufTidy(buffer);
+        StreamBufDestroy((std.az*)buffer);
+    }
+
+    internal static unsafe void aga(std.et* self) {
+        std.bf* buffer = (std.bf*)((nint)self - 64);
+        StringBufTidy(buffer);
+        StreamBufDestroy((std.az*)buffer);
+    }
+
+    /// <summary>
+    /// Given the file stream's ios part: the file buffer closes the file when it opened it (the
+    /// byte at 76), and is destroyed.
+    /// </summary>
+    internal static unsafe void adi(std.dp* self) {
+        std.dr* buffer = (std.dr*)((nint)self - 84);
+        _iobuf* file = *(_iobuf**)((nint)buffer + 80);
+        if (file != null) {
+            FileBufResetBack(buffer);
+            if (*(sbyte*)((nint)buffer + 76) != 0) {
+                fclose(file);
+                FileBufInit(buffer, null, std.dr._Initfl._Closefl);
+            }
+        }
+        StreamBufDestroy((std.az*)buffer);
+    }
+}
