@@ -1,0 +1,16 @@
+// Test helpers: the stand-in heap's live-block count and std::string text in and out.
+internal static unsafe class Native {
+    [System.Runtime.InteropServices.DllImport("libstandin.so")]
+    internal static extern int StandInLiveBlocks();
+
+    internal static std.am* NewString(std.am* self, string text) {
+        fixed (byte* bytes = System.Text.Encoding.ASCII.GetBytes(text + "\0")) {
+            return Module1.StringCtor(self, (sbyte*)bytes);
+        }
+    }
+
+    internal static string Read(std.am* self) {
+        sbyte* data = *(int*)((nint)self + 20) >= 16 ? *(sbyte**)self : (sbyte*)self;
+        return new string(data, 0, *(int*)((nint)self + 16));
+    }
+}
