@@ -156,22 +156,28 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     internal static unsafe void _exit_callback() {
         if (xx != 0u) {
-            RunExitTable((void**)DecodePointer(xy), (void**)DecodePointer(xz));
-            xy = null;
-            xz = null;
-            xx = 0u;
-            TerminateLock();
+            try {
+                RunExitTable((void**)DecodePointer(xy), (void**)DecodePointer(xz));
+            } finally {
+                xy = null;
+                xz = null;
+                xx = 0u;
+                TerminateLock();
+            }
         }
     }
 
     [System.Security.SecurityCritical]
     internal static unsafe void _app_exit_callback() {
         if (__exit_list_size_app_domain != 0u) {
-            RunExitTable((void**)DecodePointer(__onexitbegin_app_domain), (void**)DecodePointer(__onexitend_app_domain));
-            __onexitbegin_app_domain = null;
-            __onexitend_app_domain = null;
-            __exit_list_size_app_domain = 0u;
-            TerminateLock();
+            try {
+                RunExitTable((void**)DecodePointer(__onexitbegin_app_domain), (void**)DecodePointer(__onexitend_app_domain));
+            } finally {
+                __onexitbegin_app_domain = null;
+                __onexitend_app_domain = null;
+                __exit_list_size_app_domain = 0u;
+                TerminateLock();
+            }
         }
     }
 
