@@ -9,6 +9,15 @@ internal static unsafe class Native {
         }
     }
 
+    /// <summary>
+    /// A native copy made by the module, as the plug-in hands text to the host.
+    /// </summary>
+    internal static sbyte* Copy(string text) {
+        fixed (byte* bytes = System.Text.Encoding.ASCII.GetBytes(text + "\0")) {
+            return Module1.CopyAndAllocStr((sbyte*)bytes);
+        }
+    }
+
     internal static string Read(std.am* self) {
         sbyte* data = *(int*)((nint)self + 20) >= 16 ? *(sbyte**)self : (sbyte*)self;
         return new string(data, 0, *(int*)((nint)self + 16));
