@@ -155,44 +155,37 @@ internal partial class Module1 {
 
     [System.Security.SecurityCritical]
     internal static unsafe void _exit_callback() {
-        if (xx != 0u) {
-            try {
-                RunExitTable((void**)DecodePointer(xy), (void**)DecodePointer(xz));
-            } finally {
-                xy = null;
-                xz = null;
-                xx = 0u;
-                TerminateLock();
-            }
-        }
+        RunExitTable(ref xy, ref xz, ref xx);
     }
 
     [System.Security.SecurityCritical]
     internal static unsafe void _app_exit_callback() {
-        if (__exit_list_size_app_domain != 0u) {
-            try {
-                RunExitTable((void**)DecodePointer(__onexitbegin_app_domain), (void**)DecodePointer(__onexitend_app_domain));
-            } finally {
-                __onexitbegin_app_domain = null;
-                __onexitend_app_domain = null;
-                __exit_list_size_app_domain = 0u;
-                TerminateLock();
-            }
-        }
+        RunExitTable(ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
     }
 
     /// <summary>
-    /// Runs a decoded exit table from its last entry to its first, then frees it. The entries are
-    /// read as void* since this runtime cannot size a function-pointer element.
+    /// Runs an exit table from its last entry to its first, decoding each, then frees it, clears
+    /// its pointers and size and lets go of the lock, even when an entry throws. A table that is
+    /// not there is left alone. The entries are read as void*: this runtime cannot size a
+    /// function-pointer element.
     /// </summary>
-    internal static unsafe void RunExitTable(void** begin, void** end) {
-        try {
-            while (end > begin) {
-                end = end - 1;
-                ((delegate*<void>)DecodePointer(*end))();
+    [System.Security.SecurityCritical]
+    internal static unsafe void RunExitTable(ref void* encodedBegin, ref void* encodedEnd, ref uint size) {
+        if (size != 0u) {
+            void** begin = (void**)DecodePointer(encodedBegin);
+            void** end = (void**)DecodePointer(encodedEnd);
+            try {
+                while (end > begin) {
+                    end = end - 1;
+                    ((delegate*<void>)DecodePointer(*end))();
+                }
+            } finally {
+                System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)begin);
+                encodedBegin = null;
+                encodedEnd = null;
+                size = 0u;
+                TerminateLock();
             }
-        } finally {
-            System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)begin);
         }
     }
 
