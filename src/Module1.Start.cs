@@ -1,26 +1,33 @@
 // The module's own start and stop: what a loaded mixed module runs first, and the exit tables
 // that it runs when the domain or the process ends.
 internal partial class Module1 {
+    // The per-process part is initialized.
     internal static bool xn;
 
+    // The default domain has been entered.
     internal static bool xo;
 
+    // The native part is initialized.
     internal static bool xp;
 
+    // The native part was started by this module.
     internal static bool xt;
 
+    // The count of domains that have loaded the module.
     internal static int xq;
 
+    // The process exit table: its capacity, and its encoded begin and end. The pointers are void*:
+    // the 32-bit Mono cannot resolve a field whose type is a function pointer.
     internal static uint xx;
 
-    // The exit table's pointers are void*: the 32-bit Mono cannot resolve a field whose type is a
-    // function pointer.
     internal static unsafe void* xy;
 
     internal static unsafe void* xz;
 
+    // The head of the facet list that TidyFacets frees.
     internal static unsafe std._Fac_node* ye;
 
+    // The file buffer's initial conversion state.
     internal static int nv;
 
     internal static __enative_startup_state __native_startup_state;
