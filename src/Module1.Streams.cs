@@ -33,10 +33,11 @@ internal partial class Module1 {
         StreamBufDestroy((std.az*)buffer);
     }
 
+    /// <summary>
+    /// The input string stream's string buffer lies before its ios part as the string stream's does.
+    /// </summary>
     internal static unsafe void aga(std.et* self) {
-        std.bf* buffer = (std.bf*)((nint)self - 64);
-        StringBufTidy(buffer);
-        StreamBufDestroy((std.az*)buffer);
+        aaa((std.aw*)self);
     }
 
     /// <summary>
