@@ -102,7 +102,14 @@ internal static unsafe class Host {
     }
 
     private static string Text(sbyte* text) {
-        return text == null ? "(null)" : new string(text, 0, new string(text).Length, System.Text.Encoding.UTF8);
+        if (text == null) {
+            return "(null)";
+        }
+        sbyte* end = text;
+        while (*end != 0) {
+            end++;
+        }
+        return new string(text, 0, (int)(end - text), System.Text.Encoding.UTF8);
     }
 
     private static string Read(std.am* self) {
