@@ -133,7 +133,8 @@ internal partial class Module1 {
 
     /// <summary>
     /// Appends the encoded function to the process exit table, doubling the table when it is full.
-    /// Returns -1 when there is no table to append to.
+    /// Returns -1 when there is no table to append to: its field is null before the table is made
+    /// and after it has run, and a null is not encoded, so the field is tested, not its decoding.
     /// </summary>
     [System.Security.SecurityCritical]
     internal static unsafe int _atexit_m(delegate*<void> func) {
@@ -142,7 +143,7 @@ internal partial class Module1 {
         try {
             void** begin = (void**)DecodePointer(xy);
             void** end = (void**)DecodePointer(xz);
-            if (begin != null) {
+            if (xy != null) {
                 uint count = (uint)(end - begin);
                 if (count == xx) {
                     begin = (void**)System.Runtime.InteropServices.Marshal.ReAllocHGlobal((System.IntPtr)begin, (System.IntPtr)(xx * 2u * 4u)).ToPointer();

@@ -64,6 +64,7 @@ public unsafe class StartTests {
         Assert.True(Module1.lockHandle == null);
         Assert.Equal(0, Module1.xq);
         Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
+        Assert.Equal(-1, Module1._atexit_m(&Probe));
 
         // Loading the module again starts it again, as the first use did.
         b.LanguageSupport support;
