@@ -35,7 +35,7 @@ internal static unsafe class Host {
 
         sbyte** strings = (sbyte**)Module1.AllocateMemory((uint)(items["string"].Count * 4));
         for (int index = 0; index < items["string"].Count; index++) {
-            strings[index] = Copy(items["string"][index][1]);
+            strings[index] = Copy(items["string"][index].Length > 1 ? items["string"][index][1] : "");
             System.Console.WriteLine("string " + (index + 1) + ": " + Text(strings[index]));
         }
         Module1.FreeStringList(strings, (uint)items["string"].Count);
@@ -49,7 +49,7 @@ internal static unsafe class Host {
             std.am body;
             *(int*)((nint)(&response) + 28) = int.Parse(fields[1]);
             Module1.StringCtor((std.am*)((nint)(&response) + 4));
-            fixed (byte* text = System.Text.Encoding.UTF8.GetBytes(fields[2] + "\0")) {
+            fixed (byte* text = System.Text.Encoding.UTF8.GetBytes((fields.Length > 2 ? fields[2] : "") + "\0")) {
                 Module1.StringCtor(&body, (sbyte*)text);
             }
             Module1.SetResponseData(&response, &body);

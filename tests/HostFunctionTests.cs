@@ -69,4 +69,22 @@ public unsafe class HostFunctionTests {
         Module1.StringDestroy(data);
         Assert.Equal(live, Native.StandInLiveBlocks());
     }
+
+    [Fact]
+    public void TheExampleHostTakesLinesThatLeaveOffTheirLastField() {
+        string input = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(input, "string\nresponse\t404\n");
+        System.IO.StringWriter output = new System.IO.StringWriter();
+        System.IO.TextWriter console = System.Console.Out;
+        System.Console.SetOut(output);
+        try {
+            System.Reflection.MethodInfo main = System.Reflection.Assembly.Load("Host").GetType("Host").GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            Assert.Equal(0, main.Invoke(null, new object[] { new[] { input } }));
+        } finally {
+            System.Console.SetOut(console);
+            System.IO.File.Delete(input);
+        }
+        Assert.Contains("string 1: (null)", output.ToString());
+        Assert.Contains("response 404: does not succeed, data: \"\"", output.ToString());
+    }
 }
