@@ -4,6 +4,10 @@
 #   ./run.sh example [input-file]  runs the example host (default: example/sample.txt)
 # Safe to run again: what is already there is kept.
 set -euo pipefail
+# A relative input path names a file from where the script was run: it is made relative to the
+# script's folder before the cd.
+input=${2:-}
+[[ -z $input || $input == /* ]] || input=$(realpath -m --relative-to="$(dirname "$0")" -- "$input")
 cd "$(dirname "$0")"
 here=$PWD
 mono_dir=$here/.mono32
@@ -50,7 +54,7 @@ case "${1:-test}" in
     example)
         setup
         dotnet build example/Host.csproj -nologo -v q
-        mono32 example/bin/Debug/net48/Host.exe "${2:-example/sample.txt}"
+        mono32 example/bin/Debug/net48/Host.exe "${input:-example/sample.txt}"
         ;;
     *) echo "usage: ./run.sh test | ./run.sh example [input-file]" >&2; exit 2 ;;
 esac
