@@ -1,11 +1,11 @@
 // The module's containers. Tree node: left 0, parent 4, right 8, colour byte 12, is-head byte 13,
 // value at 16. List: head node at 0, count at 4; list node: next 0, previous 4, value at 8.
 internal partial class Module1 {
-    internal static unsafe int abp(std.bo* self) {
+    internal static unsafe int NewHeadNode(std.bo* self) {
         return NewHeadNode((uint)sizeof(std.bn));
     }
 
-    internal static unsafe int alb(std.gs* self) {
+    internal static unsafe int NewHeadNode(std.gs* self) {
         return NewHeadNode((uint)sizeof(std.ge));
     }
 
@@ -25,28 +25,28 @@ internal partial class Module1 {
     /// <summary>
     /// Tears down a stored string pair: the key at 0, the value at 24.
     /// </summary>
-    internal static unsafe void ack(std.bh* self, uint flags) {
-        aam((std.am*)self, true, 0u);
-        aam((std.am*)((nint)self + 24), true, 0u);
+    internal static unsafe void DestroyStringPair(std.bh* self, uint flags) {
+        StringTidy((std.am*)self, true, 0u);
+        StringTidy((std.am*)((nint)self + 24), true, 0u);
     }
 
     /// <summary>
     /// Tears down a stored string and Var pair: the key at 0, the Var at 24.
     /// </summary>
-    internal static unsafe void akh(std.gj* self) {
-        aam((std.am*)self, true, 0u);
+    internal static unsafe void DestroyStringVarPair(std.gj* self) {
+        StringTidy((std.am*)self, true, 0u);
         VarDestroy((Poco.Dynamic.Var*)((nint)self + 24));
     }
 
-    internal static unsafe int ait(std.fy* self, int _Next, int _Prev) {
+    internal static unsafe int NewListNode(std.fy* self, int _Next, int _Prev) {
         return NewListNode((uint)sizeof(std.gb), _Next, _Prev);
     }
 
-    internal static unsafe int ais(std.ft* self, int _Next, int _Prev) {
+    internal static unsafe int NewListNode(std.ft* self, int _Next, int _Prev) {
         return NewListNode((uint)sizeof(std.fv), _Next, _Prev);
     }
 
-    internal static unsafe int aiu(std.gi* self, int _Next, int _Prev) {
+    internal static unsafe int NewListNode(std.gi* self, int _Next, int _Prev) {
         return NewListNode((uint)sizeof(std.gm), _Next, _Prev);
     }
 

@@ -3,10 +3,10 @@
 internal partial class Module1 {
     /// <summary>
     /// The locale's codecvt facet. It is made once, under the locale lock, and put on the facet
-    /// list, which TidyFacets frees at unload; aeh is the only one to put a facet there, so the
-    /// list's first facet is the one made.
+    /// list, which TidyFacets frees at unload; GetCodecvtFacet is the only one to put a facet there,
+    /// so the list's first facet is the one made.
     /// </summary>
-    internal static unsafe std.ay* aeh(std.locale* _Loc) {
+    internal static unsafe std.ay* GetCodecvtFacet(std.locale* _Loc) {
         LockitEnter(0);
         try {
             if (ye == null) {
@@ -27,7 +27,7 @@ internal partial class Module1 {
     /// <summary>
     /// Given the string stream's ios part: its string buffer is tidied and destroyed.
     /// </summary>
-    internal static unsafe void aaa(std.aw* self) {
+    internal static unsafe void DestroyStringStreamBuffer(std.aw* self) {
         std.bf* buffer = (std.bf*)((nint)self - 64);
         StringBufTidy(buffer);
         StreamBufDestroy((std.az*)buffer);
@@ -36,15 +36,15 @@ internal partial class Module1 {
     /// <summary>
     /// The input string stream's string buffer lies before its ios part as the string stream's does.
     /// </summary>
-    internal static unsafe void aga(std.et* self) {
-        aaa((std.aw*)self);
+    internal static unsafe void DestroyStringStreamBuffer(std.et* self) {
+        DestroyStringStreamBuffer((std.aw*)self);
     }
 
     /// <summary>
     /// Given the file stream's ios part: the file buffer closes the file when it opened it (the
     /// byte at 76), and is destroyed.
     /// </summary>
-    internal static unsafe void adi(std.dp* self) {
+    internal static unsafe void DestroyFileStreamBuffer(std.dp* self) {
         std.dr* buffer = (std.dr*)((nint)self - 84);
         _iobuf* file = *(_iobuf**)((nint)buffer + 80);
         if (file != null) {

@@ -5,7 +5,7 @@ internal partial class Module1 {
     /// Leaves the string inline with newSize chars. When built is set and the chars are on the heap,
     /// the first newSize of them are moved inline and the block is deleted.
     /// </summary>
-    internal static unsafe void aam(std.am* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool built, uint newSize) {
+    internal static unsafe void StringTidy(std.am* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool built, uint newSize) {
         if (built && 16u <= (uint)(*(int*)((nint)self + 20))) {
             sbyte* block = *(sbyte**)self;
             System.Buffer.MemoryCopy(block, self, 16L, newSize);
@@ -19,7 +19,7 @@ internal partial class Module1 {
     /// <summary>
     /// Assigns up to count chars of _Right from pos; uint.MaxValue takes them to its end.
     /// </summary>
-    internal static unsafe std.am* aal(std.am* self, std.am* _Right, uint pos, uint count) {
+    internal static unsafe std.am* StringAssign(std.am* self, std.am* _Right, uint pos, uint count) {
         uint size = (uint)(*(int*)((nint)_Right + 16));
         if (count > size - pos) {
             count = size - pos;
@@ -30,21 +30,21 @@ internal partial class Module1 {
         } else {
             data = (sbyte*)_Right;
         }
-        return aal(self, (sbyte*)((nint)data + pos), count);
+        return StringAssign(self, (sbyte*)((nint)data + pos), count);
     }
 
     /// <summary>
     /// Assigns count chars from _Ptr. When they do not fit, a new heap block is made first and the
     /// old one deleted after the copy, so _Ptr may point into the string itself.
     /// </summary>
-    internal static unsafe std.am* aal(std.am* self, sbyte* _Ptr, uint count) {
+    internal static unsafe std.am* StringAssign(std.am* self, sbyte* _Ptr, uint count) {
         uint capacity = (uint)(*(int*)((nint)self + 20));
         sbyte* data;
         if (count > capacity) {
             uint newCapacity = count | 15u;
             data = (sbyte*)@new(newCapacity + 1u);
             System.Buffer.MemoryCopy(_Ptr, data, newCapacity + 1u, count);
-            aam(self, true, 0u);
+            StringTidy(self, true, 0u);
             *(sbyte**)self = data;
             *(int*)((nint)self + 20) = (int)newCapacity;
         } else {
@@ -63,7 +63,7 @@ internal partial class Module1 {
     /// <summary>
     /// Takes over _Right's heap block, or copies its inline chars; _Right is left empty.
     /// </summary>
-    internal static unsafe void aaj(std.am* self, std.am* _Right) {
+    internal static unsafe void StringTakeOver(std.am* self, std.am* _Right) {
         uint size = (uint)(*(int*)((nint)_Right + 16));
         uint capacity = (uint)(*(int*)((nint)_Right + 20));
         if (16u <= capacity) {
@@ -73,14 +73,14 @@ internal partial class Module1 {
         }
         *(int*)((nint)self + 16) = (int)size;
         *(int*)((nint)self + 20) = (int)capacity;
-        aam(_Right, false, 0u);
+        StringTidy(_Right, false, 0u);
     }
 
     /// <summary>
     /// Three-way compare of at most n chars from pos with count chars at _Ptr: the first differing
     /// byte decides, else the shorter one orders first.
     /// </summary>
-    internal static unsafe int zp(std.am* self, uint pos, uint n, sbyte* _Ptr, uint count) {
+    internal static unsafe int StringCompare(std.am* self, uint pos, uint n, sbyte* _Ptr, uint count) {
         uint size = (uint)(*(int*)((nint)self + 16));
         if (n > size - pos) {
             n = size - pos;

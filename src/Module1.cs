@@ -882,7 +882,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void DestroyStringStream(std.aw* self) {
         std.aw* ios = (std.aw*)((nint)self + 104);
-        aaa(ios);
+        DestroyStringStreamBuffer(ios);
         BasicIosDestroy((std.bb*)ios);
     }
 
@@ -897,8 +897,8 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// The length and capacity words at offsets 16 and 20 are cleared before aam runs, so it starts
-    /// from an empty inline buffer and never treats leftover bytes as a heap pointer.
+    /// The length and capacity words at offsets 16 and 20 are cleared before StringTidy runs, so it
+    /// starts from an empty inline buffer and never treats leftover bytes as a heap pointer.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.am* StringCtor(std.am* self, std.am* _Right) {
@@ -906,15 +906,15 @@ internal partial class Module1 {
         *(int*)((nint)self + 20) = 0;
         // The last argument uint.MaxValue copies _Right from position 0 to its end, whatever its
         // length.
-        aam(self, false, 0u);
-        aal(self, _Right, 0u, uint.MaxValue);
+        StringTidy(self, false, 0u);
+        StringAssign(self, _Right, 0u, uint.MaxValue);
         return self;
     }
 
     internal static unsafe std.am* StringCtor(std.am* self) {
         *(int*)((nint)self + 16) = 0;
         *(int*)((nint)self + 20) = 0;
-        aam(self, false, 0u);
+        StringTidy(self, false, 0u);
         return self;
     }
 
@@ -925,7 +925,7 @@ internal partial class Module1 {
     internal static unsafe std.am* StringCtor(std.am* self, sbyte* _Ptr) {
         *(int*)((nint)self + 16) = 0;
         *(int*)((nint)self + 20) = 0;
-        aam(self, false, 0u);
+        StringTidy(self, false, 0u);
         sbyte* end;
         uint length;
         if (*_Ptr == 0) {
@@ -937,7 +937,7 @@ internal partial class Module1 {
             } while (*end != 0);
             length = (uint)(int)((nint)end - (nint)_Ptr);
         }
-        aal(self, _Ptr, length);
+        StringAssign(self, _Ptr, length);
         return self;
     }
 
@@ -945,7 +945,7 @@ internal partial class Module1 {
     /// Releasing with true frees any heap buffer; inline strings have nothing to free.
     /// </summary>
     internal static unsafe void StringDestroy(std.am* self) {
-        aam(self, true, 0u);
+        StringTidy(self, true, 0u);
     }
 
     /// <summary>
@@ -953,7 +953,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.am* StringAssign(std.am* self, std.am* _Right) {
         if ((nint)self != (nint)_Right) {
-            aal(self, _Right, 0u, uint.MaxValue);
+            StringAssign(self, _Right, 0u, uint.MaxValue);
         }
         return self;
     }
@@ -972,7 +972,7 @@ internal partial class Module1 {
         } else {
             data = (sbyte*)_Right;
         }
-        return zp(self, 0u, (uint)(*(int*)((nint)self + 16)), data, length);
+        return StringCompare(self, 0u, (uint)(*(int*)((nint)self + 16)), data, length);
     }
 
     internal static unsafe int StringCompare(std.am* self, sbyte* _Ptr) {
@@ -987,7 +987,7 @@ internal partial class Module1 {
             } while (*end != 0);
             length = (uint)(int)((nint)end - (nint)_Ptr);
         }
-        return zp(self, 0u, (uint)(*(int*)((nint)self + 16)), _Ptr, length);
+        return StringCompare(self, 0u, (uint)(*(int*)((nint)self + 16)), _Ptr, length);
     }
 
     /// <summary>
@@ -997,7 +997,7 @@ internal partial class Module1 {
     internal static unsafe std.ar* TreeCtor(std.ar* self) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = abp((std.bo*)self);
+        *(int*)self = NewHeadNode((std.bo*)self);
         return self;
     }
 
@@ -1012,7 +1012,7 @@ internal partial class Module1 {
     internal static unsafe void ReleaseAutoPtr(Poco.av* self) {
         uint pointer = (uint)(*(int*)self);
         if (pointer != 0u) {
-            yz(pointer);
+            ReleaseReference(pointer);
         }
     }
 
@@ -1023,7 +1023,7 @@ internal partial class Module1 {
     internal static unsafe std.bd* TreeCtor(std.bd* self, std.bl* _Parg, std.bm* _Al) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = abp((std.bo*)self);
+        *(int*)self = NewHeadNode((std.bo*)self);
         return self;
     }
 
@@ -1101,7 +1101,7 @@ internal partial class Module1 {
                 TreeErase(self, *(std.bn**)((nint)next + 8));
                 next = *(std.bn**)next;
                 // The stored value at offset 16 is torn down before its node's memory is released.
-                ack((std.bh*)((nint)_Rootnode + 16), 0u);
+                DestroyStringPair((std.bh*)((nint)_Rootnode + 16), 0u);
                 delete((void*)_Rootnode);
                 _Rootnode = next;
             } while (*(sbyte*)((nint)next + 13) == 0);
@@ -1111,7 +1111,7 @@ internal partial class Module1 {
     internal static unsafe std.bo* TreeCtor(std.bo* self, std.bm* allocator) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = abp(self);
+        *(int*)self = NewHeadNode(self);
         return self;
     }
 
@@ -1131,11 +1131,11 @@ internal partial class Module1 {
         } else {
             data = (sbyte*)_Right;
         }
-        return (byte)(zp(_Left, 0u, (uint)(*(int*)((nint)_Left + 16)), data, length) < 0 ? 1 : 0) != 0;
+        return (byte)(StringCompare(_Left, 0u, (uint)(*(int*)((nint)_Left + 16)), data, length) < 0 ? 1 : 0) != 0;
     }
 
     internal static unsafe void TreeDestroyNode(std.bd* self, std.bn* _Newnode) {
-        ack((std.bh*)((nint)_Newnode + 16), 0u);
+        DestroyStringPair((std.bh*)((nint)_Newnode + 16), 0u);
         delete((void*)_Newnode);
     }
 
@@ -1164,7 +1164,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void DestroyFileStream(std.dp* self) {
         std.dp* ios = (std.dp*)((nint)self + 112);
-        adi(ios);
+        DestroyFileStreamBuffer(ios);
         BasicIosDestroy((std.bb*)ios);
     }
 
@@ -1174,8 +1174,8 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.am* StringMoveAssign(std.am* self, std.am* _Right) {
         if ((nint)self != (nint)_Right) {
-            aam(self, true, 0u);
-            aaj(self, _Right);
+            StringTidy(self, true, 0u);
+            StringTakeOver(self, _Right);
         }
         return self;
     }
@@ -1186,7 +1186,7 @@ internal partial class Module1 {
     internal static unsafe void ReleaseDocument(Poco.dq* self) {
         uint document = (uint)(*(int*)self);
         if (document != 0u) {
-            acv(document);
+            ReleaseDocumentReference(document);
         }
     }
 
@@ -1283,7 +1283,7 @@ internal partial class Module1 {
     /// code relies on that 0 before using ungetc.
     /// </summary>
     internal static unsafe void FileBufInitCvt(std.dr* self, std.locale* _Loc) {
-        std.ay* codecvt = aeh(_Loc);
+        std.ay* codecvt = GetCodecvtFacet(_Loc);
         if (CodecvtAlwaysNoconv((std.codecvt_base*)codecvt)) {
             *(int*)((nint)self + 64) = 0;
         } else {
@@ -1305,7 +1305,7 @@ internal partial class Module1 {
         uint current = (uint)(*(int*)self);
         if (!((int)current == (nint)ptr)) {
             if (current != 0u) {
-                acv(current);
+                ReleaseDocumentReference(current);
             }
             *(Poco.XML.Document**)self = ptr;
         }
@@ -1369,7 +1369,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void DestroyInputStringStream(std.et* self) {
         std.et* ios = (std.et*)((nint)self + 80);
-        aga(ios);
+        DestroyStringStreamBuffer(ios);
         BasicIosDestroy((std.bb*)ios);
     }
 
@@ -1401,7 +1401,7 @@ internal partial class Module1 {
     internal static unsafe std.fc* ListCtor(std.fc* self) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = ait((std.fy*)self, 0, 0);
+        *(int*)self = NewListNode((std.fy*)self, 0, 0);
         return self;
     }
 
@@ -1467,7 +1467,7 @@ internal partial class Module1 {
     internal static unsafe std.fl* ListCtor(std.fl* self, std.fs* _Al) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = ais((std.ft*)self, 0, 0);
+        *(int*)self = NewListNode((std.ft*)self, 0, 0);
         return self;
     }
 
@@ -1484,7 +1484,7 @@ internal partial class Module1 {
     internal static unsafe std.fm* ListCtor(std.fm* self, std.fx* _Al) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = ait((std.fy*)self, 0, 0);
+        *(int*)self = NewListNode((std.fy*)self, 0, 0);
         return self;
     }
 
@@ -1496,7 +1496,7 @@ internal partial class Module1 {
     internal static unsafe std.fn* ListCtor(std.fn* self, std.gh* _Al) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = aiu((std.gi*)self, 0, 0);
+        *(int*)self = NewListNode((std.gi*)self, 0, 0);
         return self;
     }
 
@@ -1530,7 +1530,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyStringNode(std.fm* self, std.gb* _Pnode) {
-        aam((std.am*)((nint)_Pnode + 8), true, 0u);
+        StringTidy((std.am*)((nint)_Pnode + 8), true, 0u);
         delete((void*)_Pnode);
     }
 
@@ -1555,7 +1555,7 @@ internal partial class Module1 {
         std.am* current = _First;
         if ((nint)_First != (nint)_Last) {
             do {
-                aam(current, true, 0u);
+                StringTidy(current, true, 0u);
                 current = (std.am*)((nint)current + 24);
             } while ((nint)current != (nint)_Last);
         }
@@ -1577,7 +1577,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void TreeDestroyNode(std.gc* self, std.ge* _Newnode) {
-        akh((std.gj*)((nint)_Newnode + 16));
+        DestroyStringVarPair((std.gj*)((nint)_Newnode + 16));
         delete((void*)_Newnode);
     }
 
@@ -1769,7 +1769,7 @@ internal partial class Module1 {
     internal static unsafe std.gc* TreeCtor(std.gc* self, std.bl* _Parg, std.hi* _Al) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = alb((std.gs*)self);
+        *(int*)self = NewHeadNode((std.gs*)self);
         return self;
     }
 
@@ -1787,7 +1787,7 @@ internal partial class Module1 {
             do {
                 TreeErase(self, *(std.ge**)((nint)next + 8));
                 next = *(std.ge**)next;
-                akh((std.gj*)((nint)_Rootnode + 16));
+                DestroyStringVarPair((std.gj*)((nint)_Rootnode + 16));
                 delete((void*)_Rootnode);
                 _Rootnode = next;
             } while (*(sbyte*)((nint)next + 13) == 0);

@@ -80,8 +80,8 @@ public unsafe class ContainerTests {
         Assert.True(*(byte**)head == head && *(byte**)(head + 4) == head);
         Assert.Equal(0, *(int*)((nint)(&list) + 4));
 
-        byte* first = (byte*)Module1.ait((std.fy*)&list, (int)head, (int)head);
-        byte* second = (byte*)Module1.ait((std.fy*)&list, (int)head, (int)first);
+        byte* first = (byte*)Module1.NewListNode((std.fy*)&list, (int)head, (int)head);
+        byte* second = (byte*)Module1.NewListNode((std.fy*)&list, (int)head, (int)first);
         Assert.True(*(byte**)first == head && *(byte**)(second + 4) == first);
         *(byte**)head = first;
         *(byte**)first = second;

@@ -43,7 +43,7 @@ public unsafe class StartTests {
     [Fact]
     public void TheEndOfTheDomainRunsTheExitHandlersNewestFirst() {
         std.locale locale;
-        Module1.aeh(&locale);
+        Module1.GetCodecvtFacet(&locale);
         int live = Native.StandInLiveBlocks();
         Assert.Equal(0, Module1._atexit_m(&Probe));
         string log = System.IO.Path.GetTempFileName();

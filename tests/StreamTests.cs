@@ -63,9 +63,9 @@ public unsafe class StreamTests {
         Module1.FileBufInitCvt((std.dr*)buffer, &locale);
         Assert.Equal(0, *(int*)(buffer + 64));
         Assert.Equal(live + 2, Native.StandInLiveBlocks());
-        std.ay* facet = Module1.aeh(&locale);
+        std.ay* facet = Module1.GetCodecvtFacet(&locale);
         Module1.FileBufInitCvt((std.dr*)buffer, &locale);
-        Assert.True(Module1.aeh(&locale) == facet);
+        Assert.True(Module1.GetCodecvtFacet(&locale) == facet);
         Assert.Equal(1, *(int*)((nint)facet + 4));
         Assert.Equal(live + 2, Native.StandInLiveBlocks());
 
