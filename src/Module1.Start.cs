@@ -2,33 +2,33 @@
 // that it runs when the domain or the process ends.
 internal partial class Module1 {
     // The per-process part is initialized.
-    internal static bool xn;
+    internal static bool perProcessInitialized;
 
     // The default domain has been entered.
-    internal static bool xo;
+    internal static bool defaultDomainEntered;
 
     // The native part is initialized.
-    internal static bool xp;
+    internal static bool nativeInitialized;
 
     // The native part was started by this module.
-    internal static bool xt;
+    internal static bool nativeStartedHere;
 
     // The count of domains that have loaded the module.
-    internal static int xq;
+    internal static int domainCount;
 
     // The process exit table: its capacity, and its encoded begin and end. The pointers are void*:
     // the 32-bit Mono cannot resolve a field whose type is a function pointer.
-    internal static uint xx;
+    internal static uint __exit_list_size;
 
-    internal static unsafe void* xy;
+    internal static unsafe void* __onexitbegin_m;
 
-    internal static unsafe void* xz;
+    internal static unsafe void* __onexitend_m;
 
     // The head of the facet list that TidyFacets frees.
-    internal static unsafe std._Fac_node* ye;
+    internal static unsafe std._Fac_node* _Fac_head;
 
     // The file buffer's initial conversion state.
-    internal static int nv;
+    internal static int initialConversionState;
 
     internal static __enative_startup_state __native_startup_state;
 
@@ -37,7 +37,7 @@ internal partial class Module1 {
     /// <summary>
     /// The per-process initializers, by metadata token, in the order that they run.
     /// </summary>
-    internal static readonly int[] xr = { new System.Action(RegisterExitHandler).Method.MetadataToken, new System.Action(RegisterFacetExitHandler).Method.MetadataToken };
+    internal static readonly int[] perProcessInitializers = { new System.Action(RegisterExitHandler).Method.MetadataToken, new System.Action(RegisterFacetExitHandler).Method.MetadataToken };
 
     /// <summary>
     /// Loading the module starts it: the first use of any member runs this once.
@@ -59,74 +59,74 @@ internal partial class Module1 {
     /// default domain to run them when they have not run yet.
     /// </summary>
     [System.Security.SecurityCritical]
-    internal static unsafe void amf(b.LanguageSupport* self) {
+    internal static unsafe void InitializeStages(b.LanguageSupport* self) {
         ResetInitialized();
         ResetUninitialized();
-        ResetInitializedFlag();
-        ResetFirstProgressState();
-        ResetSecondProgressState();
-        ResetThirdProgressState();
-        ResetFourthProgressState();
-        initializedFlag = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
-        if (initializedFlag) {
-            xo = true;
+        ResetIsDefaultDomain();
+        ResetVtableProgress();
+        ResetNativeProgress();
+        ResetPerProcessProgress();
+        ResetPerAppDomainProgress();
+        isDefaultDomain = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (isDefaultDomain) {
+            defaultDomainEntered = true;
         }
         GcHandleSet((hm*)self, "The C++ module failed to load during vtable initialization.\n");
-        firstProgressState = b.Progress.State.Started;
-        firstProgressState = b.Progress.State.Completed;
-        if (initializedFlag) {
+        vtableProgress = b.Progress.State.Started;
+        vtableProgress = b.Progress.State.Completed;
+        if (isDefaultDomain) {
             GcHandleSet((hm*)self, "The C++ module failed to load during native initialization.\n");
-            secondProgressState = b.Progress.State.Started;
+            nativeProgress = b.Progress.State.Started;
             if (!IsSafeToLoad() || __native_startup_state == __enative_startup_state.__initializing) {
                 ThrowModuleLoadException(GcHandleGet((hm*)self));
             }
             if (__native_startup_state == __enative_startup_state.__uninitialized) {
                 __native_startup_state = __enative_startup_state.__initializing;
                 __native_startup_state = __enative_startup_state.__initialized;
-                xt = true;
+                nativeStartedHere = true;
             }
-            xp = true;
-            secondProgressState = b.Progress.State.Completed;
+            nativeInitialized = true;
+            nativeProgress = b.Progress.State.Completed;
             GcHandleSet((hm*)self, "The C++ module failed to load during process initialization.\n");
-            thirdProgressState = b.Progress.State.Started;
+            perProcessProgress = b.Progress.State.Started;
             _initatexit_m();
-            foreach (int token in xr) {
+            foreach (int token in perProcessInitializers) {
                 ((delegate*<void>)ResolveMethodPointer((delegate*<void*>)token))();
             }
-            xn = true;
-            thirdProgressState = b.Progress.State.Completed;
+            perProcessInitialized = true;
+            perProcessProgress = b.Progress.State.Completed;
         } else if (NeedsNativeInit()) {
             InitializeDefaultAppDomain(self);
         }
         GcHandleSet((hm*)self, "The C++ module failed to load during appdomain initialization.\n");
-        fourthProgressState = b.Progress.State.Started;
+        perAppDomainProgress = b.Progress.State.Started;
         _initatexit_app_domain();
-        fourthProgressState = b.Progress.State.Completed;
+        perAppDomainProgress = b.Progress.State.Completed;
         isInitialized = 1;
         InitializeUninitializer(self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool aln() {
-        return xr.Length != 0;
+    internal static bool HasPerProcessInitializers() {
+        return perProcessInitializers.Length != 0;
     }
 
     /// <summary>
     /// The native part of this module has no initializers of its own.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool alo() {
+    internal static bool HasNativeInitializers() {
         return false;
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe void alr() {
+    internal static unsafe void RunInDefaultDomain() {
         DefaultDomainCallback(null);
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe void ami() {
-        if (xo) {
+    internal static unsafe void UninitializeDefaultDomain() {
+        if (defaultDomainEntered) {
             ExitDefaultDomain(null);
         }
     }
@@ -141,18 +141,18 @@ internal partial class Module1 {
         int result = -1;
         TryEnterLock();
         try {
-            void** begin = (void**)DecodePointer(xy);
-            void** end = (void**)DecodePointer(xz);
-            if (xy != null) {
+            void** begin = (void**)DecodePointer(__onexitbegin_m);
+            void** end = (void**)DecodePointer(__onexitend_m);
+            if (__onexitbegin_m != null) {
                 uint count = (uint)(end - begin);
-                if (count == xx) {
-                    begin = (void**)System.Runtime.InteropServices.Marshal.ReAllocHGlobal((System.IntPtr)begin, (System.IntPtr)(xx * 2u * 4u)).ToPointer();
-                    xx = xx * 2u;
+                if (count == __exit_list_size) {
+                    begin = (void**)System.Runtime.InteropServices.Marshal.ReAllocHGlobal((System.IntPtr)begin, (System.IntPtr)(__exit_list_size * 2u * 4u)).ToPointer();
+                    __exit_list_size = __exit_list_size * 2u;
                     end = begin + count;
-                    xy = EncodePointer(begin);
+                    __onexitbegin_m = EncodePointer(begin);
                 }
                 *end = EncodePointer(func);
-                xz = EncodePointer(end + 1);
+                __onexitend_m = EncodePointer(end + 1);
                 result = 0;
             }
         } finally {
@@ -163,7 +163,7 @@ internal partial class Module1 {
 
     [System.Security.SecurityCritical]
     internal static unsafe void _exit_callback() {
-        RunExitTable(ref xy, ref xz, ref xx);
+        RunExitTable(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size);
     }
 
     [System.Security.SecurityCritical]
@@ -197,11 +197,11 @@ internal partial class Module1 {
         }
     }
 
-    internal static void ako() {
+    internal static void UninitializeAtExit() {
         Uninitialize();
     }
 
-    internal static unsafe void anl() {
+    internal static unsafe void TidyFacetsAtExit() {
         TidyFacets(null);
     }
 
@@ -209,7 +209,7 @@ internal partial class Module1 {
     /// A facet-list node lets go of its facet: the facet's count at 4 goes down by one, and the
     /// facet is deleted when that leaves 0.
     /// </summary>
-    internal static unsafe void ani(std._Fac_node* self) {
+    internal static unsafe void FacetNodeDestroy(std._Fac_node* self) {
         void* facet = *(void**)((nint)self + 4);
         if (InterlockedDecrement((int*)((nint)facet + 4)) == 0) {
             delete(facet);
@@ -217,12 +217,12 @@ internal partial class Module1 {
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe void amv(object value) {
+    internal static unsafe void AllocateLockHandle(object value) {
         lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
     }
 
     [System.Security.SecurityCritical]
-    internal static object amw() {
+    internal static object GetLockObject() {
         System.ValueType handle = GetLockHandle();
         if (handle == null) {
             return null;
@@ -231,7 +231,7 @@ internal partial class Module1 {
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe void amx() {
+    internal static unsafe void FreeLockHandle() {
         System.ValueType handle = GetLockHandle();
         if (handle != null) {
             ((System.Runtime.InteropServices.GCHandle)handle).Free();

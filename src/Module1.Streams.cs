@@ -9,16 +9,16 @@ internal partial class Module1 {
     internal static unsafe std.ay* GetCodecvtFacet(std.locale* _Loc) {
         LockitEnter(0);
         try {
-            if (ye == null) {
+            if (_Fac_head == null) {
                 std.locale.facet* facet = null;
                 CodecvtGetCategory(&facet, _Loc);
                 InterlockedIncrement((int*)((nint)facet + 4));
                 std._Fac_node* node = (std._Fac_node*)@new((uint)sizeof(std._Fac_node));
-                *(std._Fac_node**)node = ye;
+                *(std._Fac_node**)node = _Fac_head;
                 *(std.locale.facet**)((nint)node + 4) = facet;
-                ye = node;
+                _Fac_head = node;
             }
-            return *(std.ay**)((nint)ye + 4);
+            return *(std.ay**)((nint)_Fac_head + 4);
         } finally {
             LockitLeave(0);
         }

@@ -3,22 +3,22 @@ internal partial class Module1 {
     internal static int isUninitialized;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State firstProgressState;
+    internal static b.Progress.State vtableProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static bool initializedFlag;
+    internal static bool isDefaultDomain;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State secondProgressState;
+    internal static b.Progress.State nativeProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int isInitialized;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State thirdProgressState;
+    internal static b.Progress.State perProcessProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State fourthProgressState;
+    internal static b.Progress.State perAppDomainProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
@@ -1330,7 +1330,7 @@ internal partial class Module1 {
             StreamBufInit((std.az*)self, next, (sbyte**)_File, (int*)count, next, (sbyte**)_File, (int*)count);
         }
         *(_iobuf**)((nint)self + 80) = _File;
-        *(int*)((nint)self + 72) = nv;
+        *(int*)((nint)self + 72) = initialConversionState;
         *(int*)((nint)self + 64) = 0;
     }
 
@@ -1582,7 +1582,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void RegisterExitHandler() {
-        _atexit_m((delegate*<void>)(&ako));
+        _atexit_m((delegate*<void>)(&UninitializeAtExit));
     }
 
     internal static void Uninitialize() {
@@ -1853,7 +1853,7 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsNativeInit() {
         int result;
-        if (aln() && !xn || alo() && !xp && __native_startup_state == __enative_startup_state.__uninitialized) {
+        if (HasPerProcessInitializers() && !perProcessInitialized || HasNativeInitializers() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized) {
             result = 1;
         } else {
             result = 0;
@@ -1862,8 +1862,8 @@ internal partial class Module1 {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool IsNativeInitialized() {
-        return xo;
+    internal static bool NeedsUninitialization() {
+        return defaultDomainEntered;
     }
 
     internal static void ResetInitialized() {
@@ -1874,30 +1874,30 @@ internal partial class Module1 {
         isUninitialized = 0;
     }
 
-    internal static void ResetInitializedFlag() {
-        initializedFlag = false;
+    internal static void ResetIsDefaultDomain() {
+        isDefaultDomain = false;
     }
 
-    internal static void ResetThirdProgressState() {
-        thirdProgressState = b.Progress.State.Uninitialized;
+    internal static void ResetPerProcessProgress() {
+        perProcessProgress = b.Progress.State.Uninitialized;
     }
 
-    internal static void ResetSecondProgressState() {
-        secondProgressState = b.Progress.State.Uninitialized;
+    internal static void ResetNativeProgress() {
+        nativeProgress = b.Progress.State.Uninitialized;
     }
 
-    internal static void ResetFourthProgressState() {
-        fourthProgressState = b.Progress.State.Uninitialized;
+    internal static void ResetPerAppDomainProgress() {
+        perAppDomainProgress = b.Progress.State.Uninitialized;
     }
 
-    internal static void ResetFirstProgressState() {
-        firstProgressState = b.Progress.State.Uninitialized;
+    internal static void ResetVtableProgress() {
+        vtableProgress = b.Progress.State.Uninitialized;
     }
 
     [System.Security.SecurityCritical]
     internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* self) {
         GcHandleSet((hm*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        alr();
+        RunInDefaultDomain();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -1919,13 +1919,13 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     internal static unsafe int ExitDefaultDomain(void* cookie) {
         _exit_callback();
-        xn = false;
-        if (xt) {
+        perProcessInitialized = false;
+        if (nativeStartedHere) {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            xt = false;
+            nativeStartedHere = false;
         }
-        xp = false;
+        nativeInitialized = false;
         return 0;
     }
 
@@ -1937,10 +1937,10 @@ internal partial class Module1 {
         // after initialization has set isInitialized. The shared counter decides whether this
         // domain is the last one, and only then does the final teardown run.
         if (isInitialized != 0 && System.Threading.Interlocked.Exchange(ref isUninitialized, 1) == 0) {
-            bool isLastDomain = System.Threading.Interlocked.Decrement(ref xq) == 0;
+            bool isLastDomain = System.Threading.Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallbacks();
             if ((byte)(isLastDomain ? 1 : 0) != 0) {
-                ami();
+                UninitializeDefaultDomain();
             }
         }
     }
@@ -1954,10 +1954,10 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     internal static unsafe void CleanupAfterFailure(b.LanguageSupport* self, System.Exception innerException) {
         try {
-            bool isLastDomain = (byte)(System.Threading.Interlocked.Decrement(ref xq) == 0 ? 1 : 0) != 0;
+            bool isLastDomain = (byte)(System.Threading.Interlocked.Decrement(ref domainCount) == 0 ? 1 : 0) != 0;
             RunAppExitCallbacks();
             if (isLastDomain) {
-                ami();
+                UninitializeDefaultDomain();
             }
         } catch (System.Exception nestedException) {
             ThrowNestedModuleLoadException(innerException, nestedException);
@@ -1996,10 +1996,10 @@ internal partial class Module1 {
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try {
             } finally {
-                System.Threading.Interlocked.Increment(ref xq);
+                System.Threading.Interlocked.Increment(ref domainCount);
                 counted = true;
             }
-            amf(self);
+            InitializeStages(self);
         } catch (System.Exception exception) {
             if (counted) {
                 CleanupAfterFailure(self, exception);
@@ -2066,7 +2066,7 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     internal static unsafe void SetLockObject(object value) {
         lockHandle = null;
-        amv(value);
+        AllocateLockHandle(value);
     }
 
     [System.Security.SecuritySafeCritical]
@@ -2074,7 +2074,7 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool LockExists() {
         int exists;
-        if (amw() == null) {
+        if (GetLockObject() == null) {
             exists = 0;
         } else {
             exists = 1;
@@ -2104,20 +2104,20 @@ internal partial class Module1 {
     internal static void ReleaseLockRef() {
         lockRefCount = lockRefCount - 1;
         if (lockRefCount == 0) {
-            amx();
+            FreeLockHandle();
         }
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static void EnterLock() {
-        System.Threading.Monitor.Enter(amw());
+        System.Threading.Monitor.Enter(GetLockObject());
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static void ExitLock() {
-        System.Threading.Monitor.Exit(amw());
+        System.Threading.Monitor.Exit(GetLockObject());
     }
 
     [System.Security.SecurityCritical]
@@ -2172,9 +2172,9 @@ internal partial class Module1 {
         int result = 0;
         if (InitializeLock() == lockReady) {
             System.IntPtr table = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            xy = (delegate*<void>*)EncodePointer(table.ToPointer());
-            xz = xy;
-            xx = 32u;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(table.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
         return result;
@@ -2202,18 +2202,18 @@ internal partial class Module1 {
     /// valid if the walk stops part way.
     /// </summary>
     internal static unsafe void TidyFacets(std._Fac_tidy_reg_t* self) {
-        if (ye != null) {
+        if (_Fac_head != null) {
             do {
-                std._Fac_node* node = ye;
-                ye = *(std._Fac_node**)ye;
-                ani(node);
+                std._Fac_node* node = _Fac_head;
+                _Fac_head = *(std._Fac_node**)_Fac_head;
+                FacetNodeDestroy(node);
                 delete((void*)node);
-            } while (ye != null);
+            } while (_Fac_head != null);
         }
     }
 
     internal static unsafe void RegisterFacetExitHandler() {
-        _atexit_m((delegate*<void>)(&anl));
+        _atexit_m((delegate*<void>)(&TidyFacetsAtExit));
     }
 
     [System.Diagnostics.DebuggerStepThrough]

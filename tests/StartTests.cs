@@ -6,7 +6,7 @@ public unsafe class StartTests {
 
     private static void Probe() {
         probeRuns = probeRuns + 1;
-        facetsLeftAtProbe = Module1.ye != null;
+        facetsLeftAtProbe = Module1._Fac_head != null;
     }
 
     private static void Thrower() {
@@ -23,20 +23,20 @@ public unsafe class StartTests {
     public void FirstUseStartsTheModule() {
         Assert.Equal(4, System.IntPtr.Size);
         Assert.Equal(1, Module1.isInitialized);
-        Assert.Equal(b.Progress.State.Completed, Module1.firstProgressState);
-        Assert.Equal(b.Progress.State.Completed, Module1.secondProgressState);
-        Assert.Equal(b.Progress.State.Completed, Module1.thirdProgressState);
-        Assert.Equal(b.Progress.State.Completed, Module1.fourthProgressState);
+        Assert.Equal(b.Progress.State.Completed, Module1.vtableProgress);
+        Assert.Equal(b.Progress.State.Completed, Module1.nativeProgress);
+        Assert.Equal(b.Progress.State.Completed, Module1.perProcessProgress);
+        Assert.Equal(b.Progress.State.Completed, Module1.perAppDomainProgress);
         Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
-        Assert.Equal(1, Module1.xq);
-        Assert.True(Module1.xn && Module1.xo && Module1.xp && Module1.xt);
+        Assert.Equal(1, Module1.domainCount);
+        Assert.True(Module1.perProcessInitialized && Module1.defaultDomainEntered && Module1.nativeInitialized && Module1.nativeStartedHere);
 
-        void** begin = (void**)Module1.DecodePointer(Module1.xy);
-        void** end = (void**)Module1.DecodePointer(Module1.xz);
+        void** begin = (void**)Module1.DecodePointer(Module1.__onexitbegin_m);
+        void** end = (void**)Module1.DecodePointer(Module1.__onexitend_m);
         Assert.Equal(2, (int)(end - begin));
-        Assert.NotEqual((nint)begin, (nint)Module1.xy);
-        Assert.Equal((nint)(delegate*<void>)&Module1.ako, (nint)Module1.DecodePointer(begin[0]));
-        Assert.Equal((nint)(delegate*<void>)&Module1.anl, (nint)Module1.DecodePointer(begin[1]));
+        Assert.NotEqual((nint)begin, (nint)Module1.__onexitbegin_m);
+        Assert.Equal((nint)(delegate*<void>)&Module1.UninitializeAtExit, (nint)Module1.DecodePointer(begin[0]));
+        Assert.Equal((nint)(delegate*<void>)&Module1.TidyFacetsAtExit, (nint)Module1.DecodePointer(begin[1]));
         Assert.NotEqual((nint)Module1.DecodePointer(begin[0]), (nint)begin[0]);
     }
 
@@ -56,13 +56,13 @@ public unsafe class StartTests {
 
         Assert.Equal(1, probeRuns);
         Assert.True(facetsLeftAtProbe);
-        Assert.True(Module1.ye == null);
+        Assert.True(Module1._Fac_head == null);
         Assert.Equal(live - 2, Native.StandInLiveBlocks());
         Assert.Equal("SSL layer shut down\n", System.IO.File.ReadAllText(log));
-        Assert.True(Module1.xy == null && Module1.xz == null && Module1.__onexitbegin_app_domain == null);
-        Assert.Equal(0u, Module1.xx);
+        Assert.True(Module1.__onexitbegin_m == null && Module1.__onexitend_m == null && Module1.__onexitbegin_app_domain == null);
+        Assert.Equal(0u, Module1.__exit_list_size);
         Assert.True(Module1.lockHandle == null);
-        Assert.Equal(0, Module1.xq);
+        Assert.Equal(0, Module1.domainCount);
         Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
         Assert.Equal(-1, Module1._atexit_m(&Probe));
 
@@ -71,7 +71,7 @@ public unsafe class StartTests {
         Module1.LanguageSupportCtor(&support);
         Module1.InitializeLanguageSupport(&support);
         Module1.LanguageSupportDestroy(&support);
-        Assert.Equal(1, Module1.xq);
+        Assert.Equal(1, Module1.domainCount);
         Assert.Equal(1, Module1.isInitialized);
     }
 
@@ -90,16 +90,16 @@ public unsafe class StartTests {
             Module1.__native_dllmain_reason = uint.MaxValue;
             Module1.LanguageSupportDestroy(&support);
             Module1.isInitialized = 1;
-            Module1.secondProgressState = Module1.thirdProgressState = Module1.fourthProgressState = b.Progress.State.Completed;
+            Module1.nativeProgress = Module1.perProcessProgress = Module1.perAppDomainProgress = b.Progress.State.Completed;
             Module1._initatexit_app_domain();
         }
-        Assert.Equal(1, Module1.xq);
+        Assert.Equal(1, Module1.domainCount);
 
         void** table = (void**)Module1.DecodePointer(Module1.__onexitbegin_app_domain);
         *table = Module1.EncodePointer((delegate*<void>)&Thrower);
         Module1.__onexitend_app_domain = Module1.EncodePointer(table + 1);
         System.Exception first = new System.Exception("stage");
-        System.Threading.Interlocked.Increment(ref Module1.xq);
+        System.Threading.Interlocked.Increment(ref Module1.domainCount);
         try {
             Module1.CleanupAfterFailure(null, first);
             Assert.Fail("the clean-up's failure was lost");
@@ -109,7 +109,7 @@ public unsafe class StartTests {
         } finally {
             Module1._initatexit_app_domain();
         }
-        Assert.Equal(1, Module1.xq);
+        Assert.Equal(1, Module1.domainCount);
         Assert.True(Module1.__onexitbegin_app_domain == Module1.__onexitend_app_domain);
     }
 }

@@ -70,7 +70,7 @@ public unsafe class StreamTests {
         Assert.Equal(live + 2, Native.StandInLiveBlocks());
 
         Module1.TidyFacets(null);
-        Assert.True(Module1.ye == null);
+        Assert.True(Module1._Fac_head == null);
         Assert.Equal(live, Native.StandInLiveBlocks());
     }
 
