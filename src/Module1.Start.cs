@@ -44,7 +44,7 @@ internal partial class Module1 {
     /// </summary>
     [System.Security.SecuritySafeCritical]
     static unsafe Module1() {
-        b.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         LanguageSupportCtor(&languageSupport);
         try {
             InitializeLanguageSupport(&languageSupport);
@@ -59,7 +59,7 @@ internal partial class Module1 {
     /// default domain to run them when they have not run yet.
     /// </summary>
     [System.Security.SecurityCritical]
-    internal static unsafe void InitializeStages(b.LanguageSupport* self) {
+    internal static unsafe void InitializeStages(CrtImplementationDetails.LanguageSupport* self) {
         ResetInitialized();
         ResetUninitialized();
         ResetIsDefaultDomain();
@@ -71,14 +71,14 @@ internal partial class Module1 {
         if (isDefaultDomain) {
             defaultDomainEntered = true;
         }
-        GcHandleSet((hm*)self, "The C++ module failed to load during vtable initialization.\n");
-        vtableProgress = b.Progress.State.Started;
-        vtableProgress = b.Progress.State.Completed;
+        GcHandleSet((gcroot*)self, "The C++ module failed to load during vtable initialization.\n");
+        vtableProgress = CrtImplementationDetails.Progress.State.Started;
+        vtableProgress = CrtImplementationDetails.Progress.State.Completed;
         if (isDefaultDomain) {
-            GcHandleSet((hm*)self, "The C++ module failed to load during native initialization.\n");
-            nativeProgress = b.Progress.State.Started;
+            GcHandleSet((gcroot*)self, "The C++ module failed to load during native initialization.\n");
+            nativeProgress = CrtImplementationDetails.Progress.State.Started;
             if (!IsSafeToLoad() || __native_startup_state == __enative_startup_state.__initializing) {
-                ThrowModuleLoadException(GcHandleGet((hm*)self));
+                ThrowModuleLoadException(GcHandleGet((gcroot*)self));
             }
             if (__native_startup_state == __enative_startup_state.__uninitialized) {
                 __native_startup_state = __enative_startup_state.__initializing;
@@ -86,22 +86,22 @@ internal partial class Module1 {
                 nativeStartedHere = true;
             }
             nativeInitialized = true;
-            nativeProgress = b.Progress.State.Completed;
-            GcHandleSet((hm*)self, "The C++ module failed to load during process initialization.\n");
-            perProcessProgress = b.Progress.State.Started;
+            nativeProgress = CrtImplementationDetails.Progress.State.Completed;
+            GcHandleSet((gcroot*)self, "The C++ module failed to load during process initialization.\n");
+            perProcessProgress = CrtImplementationDetails.Progress.State.Started;
             _initatexit_m();
             foreach (int token in perProcessInitializers) {
                 ((delegate*<void>)ResolveMethodPointer((delegate*<void*>)token))();
             }
             perProcessInitialized = true;
-            perProcessProgress = b.Progress.State.Completed;
+            perProcessProgress = CrtImplementationDetails.Progress.State.Completed;
         } else if (NeedsNativeInit()) {
             InitializeDefaultAppDomain(self);
         }
-        GcHandleSet((hm*)self, "The C++ module failed to load during appdomain initialization.\n");
-        perAppDomainProgress = b.Progress.State.Started;
+        GcHandleSet((gcroot*)self, "The C++ module failed to load during appdomain initialization.\n");
+        perAppDomainProgress = CrtImplementationDetails.Progress.State.Started;
         _initatexit_app_domain();
-        perAppDomainProgress = b.Progress.State.Completed;
+        perAppDomainProgress = CrtImplementationDetails.Progress.State.Completed;
         isInitialized = 1;
         InitializeUninitializer(self);
     }

@@ -3,22 +3,22 @@ internal partial class Module1 {
     internal static int isUninitialized;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State vtableProgress;
+    internal static CrtImplementationDetails.Progress.State vtableProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool isDefaultDomain;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State nativeProgress;
+    internal static CrtImplementationDetails.Progress.State nativeProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int isInitialized;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State perProcessProgress;
+    internal static CrtImplementationDetails.Progress.State perProcessProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State perAppDomainProgress;
+    internal static CrtImplementationDetails.Progress.State perAppDomainProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
@@ -1819,19 +1819,19 @@ internal partial class Module1 {
     }
 
     internal static void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException) {
-        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage) {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage, System.Exception innerException) {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void RegisterModuleUninitializer(System.EventHandler handler) {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     /// <summary>
@@ -1879,31 +1879,31 @@ internal partial class Module1 {
     }
 
     internal static void ResetPerProcessProgress() {
-        perProcessProgress = b.Progress.State.Uninitialized;
+        perProcessProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     internal static void ResetNativeProgress() {
-        nativeProgress = b.Progress.State.Uninitialized;
+        nativeProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     internal static void ResetPerAppDomainProgress() {
-        perAppDomainProgress = b.Progress.State.Uninitialized;
+        perAppDomainProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     internal static void ResetVtableProgress() {
-        vtableProgress = b.Progress.State.Uninitialized;
+        vtableProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* self) {
-        GcHandleSet((hm*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* self) {
+        GcHandleSet((gcroot*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         RunInDefaultDomain();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void InitializeUninitializer(b.LanguageSupport* self) {
-        GcHandleSet((hm*)self, "The C++ module failed to load during registration for the unload events.\n");
+    internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* self) {
+        GcHandleSet((gcroot*)self, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new System.EventHandler(OnDomainUnload));
     }
 
@@ -1952,7 +1952,7 @@ internal partial class Module1 {
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void CleanupAfterFailure(b.LanguageSupport* self, System.Exception innerException) {
+    internal static unsafe void CleanupAfterFailure(CrtImplementationDetails.LanguageSupport* self, System.Exception innerException) {
         try {
             bool isLastDomain = (byte)(System.Threading.Interlocked.Decrement(ref domainCount) == 0 ? 1 : 0) != 0;
             RunAppExitCallbacks();
@@ -1967,14 +1967,14 @@ internal partial class Module1 {
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe b.LanguageSupport* LanguageSupportCtor(b.LanguageSupport* self) {
-        GcHandleCtor((hm*)self);
+    internal static unsafe CrtImplementationDetails.LanguageSupport* LanguageSupportCtor(CrtImplementationDetails.LanguageSupport* self) {
+        GcHandleCtor((gcroot*)self);
         return self;
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe void LanguageSupportDestroy(b.LanguageSupport* self) {
-        GcHandleDestroy((hm*)self);
+    internal static unsafe void LanguageSupportDestroy(CrtImplementationDetails.LanguageSupport* self) {
+        GcHandleDestroy((gcroot*)self);
     }
 
     /// <summary>
@@ -1986,13 +1986,13 @@ internal partial class Module1 {
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* self) {
+    internal static unsafe void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* self) {
         bool counted = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
             // The message is stored before any work starts, so a failure at any later step still
             // reports which stage it was in.
-            GcHandleSet((hm*)self, "The C++ module failed to load.\n");
+            GcHandleSet((gcroot*)self, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try {
             } finally {
@@ -2004,12 +2004,12 @@ internal partial class Module1 {
             if (counted) {
                 CleanupAfterFailure(self, exception);
             }
-            ThrowModuleLoadException(GcHandleGet((hm*)self), exception);
+            ThrowModuleLoadException(GcHandleGet((gcroot*)self), exception);
         } catch {
             if (counted) {
                 CleanupAfterFailure(self, null);
             }
-            ThrowModuleLoadException(GcHandleGet((hm*)self), (System.Exception)null);
+            ThrowModuleLoadException(GcHandleGet((gcroot*)self), (System.Exception)null);
         }
     }
 
@@ -2019,7 +2019,7 @@ internal partial class Module1 {
     /// </summary>
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe hm* GcHandleCtor(hm* self) {
+    internal static unsafe gcroot* GcHandleCtor(gcroot* self) {
         System.IntPtr handle = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(void**)self = handle.ToPointer();
         return self;
@@ -2027,7 +2027,7 @@ internal partial class Module1 {
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void GcHandleDestroy(hm* self) {
+    internal static unsafe void GcHandleDestroy(gcroot* self) {
         // The handle is kept in 32 bits. After it is freed the slot is zeroed, so the stale value
         // is not reused.
         nint pointer = new System.IntPtr(*(int*)self);
@@ -2038,7 +2038,7 @@ internal partial class Module1 {
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe hm* GcHandleSet(hm* self, string value) {
+    internal static unsafe gcroot* GcHandleSet(gcroot* self, string value) {
         nint pointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         handle.Target = (object)value;
@@ -2046,7 +2046,7 @@ internal partial class Module1 {
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe string GcHandleGet(hm* self) {
+    internal static unsafe string GcHandleGet(gcroot* self) {
         nint pointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         return (string)handle.Target;
@@ -2218,7 +2218,7 @@ internal partial class Module1 {
 
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle CurrentModuleHandle() {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 // The runtime support that a mixed managed/native module brings with it: the exceptions that a
 // failed load throws, the handlers that run when the domain or the process ends, and the names
 // that the module's start-up code uses.
-namespace b {
+namespace CrtImplementationDetails {
     internal class ModuleLoadException : System.Exception {
         internal ModuleLoadException(string message) : base(message) {
         }
@@ -71,6 +71,6 @@ namespace b {
     /// Lives on the stack during the module's start: the handle to the message that a failure reports.
     /// </summary>
     internal struct LanguageSupport {
-        internal hm handle;
+        internal gcroot handle;
     }
 }

@@ -23,10 +23,10 @@ public unsafe class StartTests {
     public void FirstUseStartsTheModule() {
         Assert.Equal(4, System.IntPtr.Size);
         Assert.Equal(1, Module1.isInitialized);
-        Assert.Equal(b.Progress.State.Completed, Module1.vtableProgress);
-        Assert.Equal(b.Progress.State.Completed, Module1.nativeProgress);
-        Assert.Equal(b.Progress.State.Completed, Module1.perProcessProgress);
-        Assert.Equal(b.Progress.State.Completed, Module1.perAppDomainProgress);
+        Assert.Equal(CrtImplementationDetails.Progress.State.Completed, Module1.vtableProgress);
+        Assert.Equal(CrtImplementationDetails.Progress.State.Completed, Module1.nativeProgress);
+        Assert.Equal(CrtImplementationDetails.Progress.State.Completed, Module1.perProcessProgress);
+        Assert.Equal(CrtImplementationDetails.Progress.State.Completed, Module1.perAppDomainProgress);
         Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
         Assert.Equal(1, Module1.domainCount);
         Assert.True(Module1.perProcessInitialized && Module1.defaultDomainEntered && Module1.nativeInitialized && Module1.nativeStartedHere);
@@ -67,7 +67,7 @@ public unsafe class StartTests {
         Assert.Equal(-1, Module1._atexit_m(&Probe));
 
         // Loading the module again starts it again, as the first use did.
-        b.LanguageSupport support;
+        CrtImplementationDetails.LanguageSupport support;
         Module1.LanguageSupportCtor(&support);
         Module1.InitializeLanguageSupport(&support);
         Module1.LanguageSupportDestroy(&support);
@@ -77,20 +77,20 @@ public unsafe class StartTests {
 
     [Fact]
     public void AFailedStartReportsItsStageAndKeepsEveryFailure() {
-        b.LanguageSupport support;
+        CrtImplementationDetails.LanguageSupport support;
         Module1.LanguageSupportCtor(&support);
         Module1.__native_dllmain_reason = 1u;
         try {
             Module1.InitializeLanguageSupport(&support);
             Assert.Fail("the start went on inside a native load");
-        } catch (b.ModuleLoadException error) {
+        } catch (CrtImplementationDetails.ModuleLoadException error) {
             Assert.Equal("The C++ module failed to load during native initialization.\n", error.Message);
-            Assert.IsType<b.ModuleLoadException>(error.InnerException);
+            Assert.IsType<CrtImplementationDetails.ModuleLoadException>(error.InnerException);
         } finally {
             Module1.__native_dllmain_reason = uint.MaxValue;
             Module1.LanguageSupportDestroy(&support);
             Module1.isInitialized = 1;
-            Module1.nativeProgress = Module1.perProcessProgress = Module1.perAppDomainProgress = b.Progress.State.Completed;
+            Module1.nativeProgress = Module1.perProcessProgress = Module1.perAppDomainProgress = CrtImplementationDetails.Progress.State.Completed;
             Module1._initatexit_app_domain();
         }
         Assert.Equal(1, Module1.domainCount);
@@ -103,7 +103,7 @@ public unsafe class StartTests {
         try {
             Module1.CleanupAfterFailure(null, first);
             Assert.Fail("the clean-up's failure was lost");
-        } catch (b.ModuleLoadExceptionHandlerException error) {
+        } catch (CrtImplementationDetails.ModuleLoadExceptionHandlerException error) {
             Assert.Same(first, error.InnerException);
             Assert.IsType<System.InvalidOperationException>(error.NestedException);
         } finally {
