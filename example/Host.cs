@@ -46,16 +46,16 @@ internal static unsafe class Host {
 
         foreach (string[] fields in items["response"]) {
             CSPHTTPClientResponse response;
-            std.am body;
+            std.basic_string body;
             *(int*)((nint)(&response) + 28) = int.Parse(fields[1]);
-            Module1.StringCtor((std.am*)((nint)(&response) + 4));
+            Module1.StringCtor((std.basic_string*)((nint)(&response) + 4));
             fixed (byte* text = System.Text.Encoding.UTF8.GetBytes((fields.Length > 2 ? fields[2] : "") + "\0")) {
                 Module1.StringCtor(&body, (sbyte*)text);
             }
             Module1.SetResponseData(&response, &body);
-            System.Console.WriteLine("response " + fields[1] + ": " + (Module1.IsSuccessStatus(&response) ? "succeeds" : "does not succeed") + ", data: \"" + Read((std.am*)((nint)(&response) + 4)) + "\"");
+            System.Console.WriteLine("response " + fields[1] + ": " + (Module1.IsSuccessStatus(&response) ? "succeeds" : "does not succeed") + ", data: \"" + Read((std.basic_string*)((nint)(&response) + 4)) + "\"");
             Module1.StringDestroy(&body);
-            Module1.StringDestroy((std.am*)((nint)(&response) + 4));
+            Module1.StringDestroy((std.basic_string*)((nint)(&response) + 4));
         }
 
         System.Console.WriteLine("live blocks after the releases: " + StandInLiveBlocks());
@@ -112,7 +112,7 @@ internal static unsafe class Host {
         return new string(text, 0, (int)(end - text), System.Text.Encoding.UTF8);
     }
 
-    private static string Read(std.am* self) {
+    private static string Read(std.basic_string* self) {
         sbyte* data = *(int*)((nint)self + 20) >= 16 ? *(sbyte**)self : (sbyte*)self;
         return new string(data, 0, *(int*)((nint)self + 16), System.Text.Encoding.UTF8);
     }

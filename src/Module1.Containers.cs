@@ -2,11 +2,11 @@
 // value at 16. List: head node at 0, count at 4; list node: next 0, previous 4, value at 8.
 internal partial class Module1 {
     internal static unsafe int NewHeadNode(std.bo* self) {
-        return NewHeadNode((uint)sizeof(std.bn));
+        return NewHeadNode((uint)sizeof(std.string_map_node));
     }
 
     internal static unsafe int NewHeadNode(std.gs* self) {
-        return NewHeadNode((uint)sizeof(std.ge));
+        return NewHeadNode((uint)sizeof(std.var_map_node));
     }
 
     /// <summary>
@@ -25,21 +25,21 @@ internal partial class Module1 {
     /// <summary>
     /// Tears down a stored string pair: the key at 0, the value at 24.
     /// </summary>
-    internal static unsafe void DestroyStringPair(std.bh* self, uint flags) {
-        StringTidy((std.am*)self, true, 0u);
-        StringTidy((std.am*)((nint)self + 24), true, 0u);
+    internal static unsafe void DestroyStringPair(std.string_map_pair* self, uint flags) {
+        StringTidy((std.basic_string*)self, true, 0u);
+        StringTidy((std.basic_string*)((nint)self + 24), true, 0u);
     }
 
     /// <summary>
     /// Tears down a stored string and Var pair: the key at 0, the Var at 24.
     /// </summary>
-    internal static unsafe void DestroyStringVarPair(std.gj* self) {
-        StringTidy((std.am*)self, true, 0u);
+    internal static unsafe void DestroyStringVarPair(std.var_map_pair* self) {
+        StringTidy((std.basic_string*)self, true, 0u);
         VarDestroy((Poco.Dynamic.Var*)((nint)self + 24));
     }
 
     internal static unsafe int NewListNode(std.fy* self, int _Next, int _Prev) {
-        return NewListNode((uint)sizeof(std.gb), _Next, _Prev);
+        return NewListNode((uint)sizeof(std.string_list_node), _Next, _Prev);
     }
 
     internal static unsafe int NewListNode(std.ft* self, int _Next, int _Prev) {

@@ -6,7 +6,7 @@ internal partial class Module1 {
     /// list, which TidyFacets frees at unload; GetCodecvtFacet is the only one to put a facet there,
     /// so the list's first facet is the one made.
     /// </summary>
-    internal static unsafe std.ay* GetCodecvtFacet(std.locale* _Loc) {
+    internal static unsafe std.codecvt* GetCodecvtFacet(std.locale* _Loc) {
         LockitEnter(0);
         try {
             if (_Fac_head == null) {
@@ -18,7 +18,7 @@ internal partial class Module1 {
                 *(std.locale.facet**)((nint)node + 4) = facet;
                 _Fac_head = node;
             }
-            return *(std.ay**)((nint)_Fac_head + 4);
+            return *(std.codecvt**)((nint)_Fac_head + 4);
         } finally {
             LockitLeave(0);
         }
@@ -27,33 +27,33 @@ internal partial class Module1 {
     /// <summary>
     /// Given the string stream's ios part: its string buffer is tidied and destroyed.
     /// </summary>
-    internal static unsafe void DestroyStringStreamBuffer(std.aw* self) {
-        std.bf* buffer = (std.bf*)((nint)self - 64);
+    internal static unsafe void DestroyStringStreamBuffer(std.basic_stringstream* self) {
+        std.basic_stringbuf* buffer = (std.basic_stringbuf*)((nint)self - 64);
         StringBufTidy(buffer);
-        StreamBufDestroy((std.az*)buffer);
+        StreamBufDestroy((std.basic_streambuf*)buffer);
     }
 
     /// <summary>
     /// The input string stream's string buffer lies before its ios part as the string stream's does.
     /// </summary>
-    internal static unsafe void DestroyStringStreamBuffer(std.et* self) {
-        DestroyStringStreamBuffer((std.aw*)self);
+    internal static unsafe void DestroyStringStreamBuffer(std.basic_istringstream* self) {
+        DestroyStringStreamBuffer((std.basic_stringstream*)self);
     }
 
     /// <summary>
     /// Given the file stream's ios part: the file buffer closes the file when it opened it (the
     /// byte at 76), and is destroyed.
     /// </summary>
-    internal static unsafe void DestroyFileStreamBuffer(std.dp* self) {
-        std.dr* buffer = (std.dr*)((nint)self - 84);
+    internal static unsafe void DestroyFileStreamBuffer(std.basic_fstream* self) {
+        std.basic_filebuf* buffer = (std.basic_filebuf*)((nint)self - 84);
         _iobuf* file = *(_iobuf**)((nint)buffer + 80);
         if (file != null) {
             FileBufResetBack(buffer);
             if (*(sbyte*)((nint)buffer + 76) != 0) {
                 fclose(file);
-                FileBufInit(buffer, null, std.dr._Initfl._Closefl);
+                FileBufInit(buffer, null, std.basic_filebuf._Initfl._Closefl);
             }
         }
-        StreamBufDestroy((std.az*)buffer);
+        StreamBufDestroy((std.basic_streambuf*)buffer);
     }
 }

@@ -5,7 +5,7 @@ internal partial class Module1 {
     /// Leaves the string inline with newSize chars. When built is set and the chars are on the heap,
     /// the first newSize of them are moved inline and the block is deleted.
     /// </summary>
-    internal static unsafe void StringTidy(std.am* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool built, uint newSize) {
+    internal static unsafe void StringTidy(std.basic_string* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool built, uint newSize) {
         if (built && 16u <= (uint)(*(int*)((nint)self + 20))) {
             sbyte* block = *(sbyte**)self;
             System.Buffer.MemoryCopy(block, self, 16L, newSize);
@@ -19,7 +19,7 @@ internal partial class Module1 {
     /// <summary>
     /// Assigns up to count chars of _Right from pos; uint.MaxValue takes them to its end.
     /// </summary>
-    internal static unsafe std.am* StringAssign(std.am* self, std.am* _Right, uint pos, uint count) {
+    internal static unsafe std.basic_string* StringAssign(std.basic_string* self, std.basic_string* _Right, uint pos, uint count) {
         uint size = (uint)(*(int*)((nint)_Right + 16));
         if (count > size - pos) {
             count = size - pos;
@@ -37,7 +37,7 @@ internal partial class Module1 {
     /// Assigns count chars from _Ptr. When they do not fit, a new heap block is made first and the
     /// old one deleted after the copy, so _Ptr may point into the string itself.
     /// </summary>
-    internal static unsafe std.am* StringAssign(std.am* self, sbyte* _Ptr, uint count) {
+    internal static unsafe std.basic_string* StringAssign(std.basic_string* self, sbyte* _Ptr, uint count) {
         uint capacity = (uint)(*(int*)((nint)self + 20));
         sbyte* data;
         if (count > capacity) {
@@ -63,7 +63,7 @@ internal partial class Module1 {
     /// <summary>
     /// Takes over _Right's heap block, or copies its inline chars; _Right is left empty.
     /// </summary>
-    internal static unsafe void StringTakeOver(std.am* self, std.am* _Right) {
+    internal static unsafe void StringTakeOver(std.basic_string* self, std.basic_string* _Right) {
         uint size = (uint)(*(int*)((nint)_Right + 16));
         uint capacity = (uint)(*(int*)((nint)_Right + 20));
         if (16u <= capacity) {
@@ -80,7 +80,7 @@ internal partial class Module1 {
     /// Three-way compare of at most n chars from pos with count chars at _Ptr: the first differing
     /// byte decides, else the shorter one orders first.
     /// </summary>
-    internal static unsafe int StringCompare(std.am* self, uint pos, uint n, sbyte* _Ptr, uint count) {
+    internal static unsafe int StringCompare(std.basic_string* self, uint pos, uint n, sbyte* _Ptr, uint count) {
         uint size = (uint)(*(int*)((nint)self + 16));
         if (n > size - pos) {
             n = size - pos;

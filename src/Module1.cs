@@ -76,117 +76,117 @@ internal partial class Module1 {
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void StreamBufDestroy(std.az* self);
+    internal static extern unsafe void StreamBufDestroy(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void BasicIosDestroy(std.bb* self);
+    internal static extern unsafe void BasicIosDestroy(std.basic_ios* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void BasicIosSetState(std.bb* self, int state, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool reraise);
+    internal static extern unsafe void BasicIosSetState(std.basic_ios* self, int state, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool reraise);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.az* BasicIosRdbuf(std.bb* self);
+    internal static extern unsafe std.basic_streambuf* BasicIosRdbuf(std.basic_ios* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void SentryDestroy(std.bc* self);
+    internal static extern unsafe void SentryDestroy(std.sentry* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* StreamBufReadBegin(std.az* self);
+    internal static extern unsafe sbyte* StreamBufReadBegin(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* StreamBufReadCurrent(std.az* self);
+    internal static extern unsafe sbyte* StreamBufReadCurrent(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* StreamBufReadLimit(std.az* self);
+    internal static extern unsafe sbyte* StreamBufReadLimit(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* StreamBufPutCurrent(std.az* self);
+    internal static extern unsafe sbyte* StreamBufPutCurrent(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* StreamBufReadEnd(std.az* self);
+    internal static extern unsafe sbyte* StreamBufReadEnd(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void StreamBufSetRead(std.az* self, sbyte* begin, sbyte* current, sbyte* end);
+    internal static extern unsafe void StreamBufSetRead(std.basic_streambuf* self, sbyte* begin, sbyte* current, sbyte* end);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* StreamBufPutEnd(std.az* self);
+    internal static extern unsafe sbyte* StreamBufPutEnd(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void StreamBufSetPut(std.az* self, sbyte* begin, sbyte* end);
+    internal static extern unsafe void StreamBufSetPut(std.basic_streambuf* self, sbyte* begin, sbyte* end);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* StreamBufPutBegin(std.az* self);
+    internal static extern unsafe sbyte* StreamBufPutBegin(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.bb* BasicIosCtor(std.bb* self);
+    internal static extern unsafe std.basic_ios* BasicIosCtor(std.basic_ios* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.bc* SentryCtor(std.bc* self, std.az* buffer, int mode);
+    internal static extern unsafe std.sentry* SentryCtor(std.sentry* self, std.basic_streambuf* buffer, int mode);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.az* StreamBufCtor(std.az* self);
+    internal static extern unsafe std.basic_streambuf* StreamBufCtor(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ao* BasicIosTie(std.bb* self);
+    internal static extern unsafe std.basic_ostream* BasicIosTie(std.basic_ios* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ao* OStreamFlush(std.ao* self);
+    internal static extern unsafe std.basic_ostream* OStreamFlush(std.basic_ostream* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int StreamBufPutChar(std.az* self, sbyte ch);
+    internal static extern unsafe int StreamBufPutChar(std.basic_streambuf* self, sbyte ch);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void OStreamSuffix(std.ao* self);
+    internal static extern unsafe void OStreamSuffix(std.basic_ostream* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long StreamBufPutN(std.az* self, sbyte* data, long count);
+    internal static extern unsafe long StreamBufPutN(std.basic_streambuf* self, sbyte* data, long count);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte BasicIosFill(std.bb* self);
+    internal static extern unsafe sbyte BasicIosFill(std.basic_ios* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -234,7 +234,7 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void SslManagerInitializeClient(Poco.Net.SSLManager* self, Poco.at* passphraseHandler, Poco.au* certificateHandler, Poco.av* context);
+    internal static extern unsafe void SslManagerInitializeClient(Poco.Net.SSLManager* self, Poco.Net.SSLManager.PrivateKeyPassphraseHandlerPtr* passphraseHandler, Poco.Net.SSLManager.InvalidCertificateHandlerPtr* certificateHandler, Poco.Net.Context.Ptr* context);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -242,11 +242,11 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void NameValueCollectionSet(Poco.Net.NameValueCollection* self, std.am* name, std.am* value);
+    internal static extern unsafe void NameValueCollectionSet(Poco.Net.NameValueCollection* self, std.basic_string* name, std.basic_string* value);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.Net.HTTPClientSession* HttpClientSessionCtor(Poco.Net.HTTPClientSession* self, std.am* host, ushort port);
+    internal static extern unsafe Poco.Net.HTTPClientSession* HttpClientSessionCtor(Poco.Net.HTTPClientSession* self, std.basic_string* host, ushort port);
 
     [System.Runtime.InteropServices.DllImport("Poco")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -271,15 +271,15 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void HttpMessageSetContentType(Poco.Net.HTTPMessage* self, std.am* mediaType);
+    internal static extern unsafe void HttpMessageSetContentType(Poco.Net.HTTPMessage* self, std.basic_string* mediaType);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.Net.Context* ContextCtor(Poco.Net.Context* self, Poco.Net.Context.Usage usage, std.am* privateKeyFile, std.am* certificateFile, std.am* caLocation, Poco.Net.Context.VerificationMode verificationMode, int verificationDepth, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool loadDefaultCAs, std.am* cipherList);
+    internal static extern unsafe Poco.Net.Context* ContextCtor(Poco.Net.Context* self, Poco.Net.Context.Usage usage, std.basic_string* privateKeyFile, std.basic_string* certificateFile, std.basic_string* caLocation, Poco.Net.Context.VerificationMode verificationMode, int verificationDepth, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool loadDefaultCAs, std.basic_string* cipherList);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.Net.HTTPRequest* HttpRequestCtor(Poco.Net.HTTPRequest* self, std.am* method, std.am* uri, std.am* version);
+    internal static extern unsafe Poco.Net.HTTPRequest* HttpRequestCtor(Poco.Net.HTTPRequest* self, std.basic_string* method, std.basic_string* uri, std.basic_string* version);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -287,7 +287,7 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.Net.HTTPSClientSession* HttpsClientSessionCtor(Poco.Net.HTTPSClientSession* self, std.am* host, ushort port);
+    internal static extern unsafe Poco.Net.HTTPSClientSession* HttpsClientSessionCtor(Poco.Net.HTTPSClientSession* self, std.basic_string* host, ushort port);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -295,7 +295,7 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.Base64Encoder* Base64EncoderCtor(Poco.Base64Encoder* self, std.ao* stream, int options);
+    internal static extern unsafe Poco.Base64Encoder* Base64EncoderCtor(Poco.Base64Encoder* self, std.basic_ostream* stream, int options);
 
     [System.Runtime.InteropServices.DllImport("Poco")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -304,11 +304,11 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long StreamCopyToString(std.an* stream, std.am* text, uint bufferSize);
+    internal static extern unsafe long StreamCopyToString(std.basic_istream* stream, std.basic_string* text, uint bufferSize);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.am* ExceptionDisplayText(Poco.Exception* self, std.am* result);
+    internal static extern unsafe std.basic_string* ExceptionDisplayText(Poco.Exception* self, std.basic_string* result);
 
     [System.Runtime.InteropServices.DllImport("Poco")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -321,7 +321,7 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.URI* UriCtor(Poco.URI* self, std.am* uri);
+    internal static extern unsafe Poco.URI* UriCtor(Poco.URI* self, std.basic_string* uri);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -333,7 +333,7 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.am* UriPathAndQuery(Poco.URI* self, std.am* result);
+    internal static extern unsafe std.basic_string* UriPathAndQuery(Poco.URI* self, std.basic_string* result);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -404,62 +404,62 @@ internal partial class Module1 {
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ao* OStreamCtor(std.ao* self, std.az* buffer);
+    internal static extern unsafe std.basic_ostream* OStreamCtor(std.basic_ostream* self, std.basic_streambuf* buffer);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void IStreamDestroy(std.an* self);
+    internal static extern unsafe void IStreamDestroy(std.basic_istream* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int CodecvtIn(std.ay* self, int* state, sbyte* first1, sbyte* last1, sbyte** next1, sbyte* first2, sbyte* last2, sbyte** next2);
+    internal static extern unsafe int CodecvtIn(std.codecvt* self, int* state, sbyte* first1, sbyte* last1, sbyte** next1, sbyte* first2, sbyte* last2, sbyte** next2);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int CodecvtOut(std.ay* self, int* state, sbyte* first1, sbyte* last1, sbyte** next1, sbyte* first2, sbyte* last2, sbyte** next2);
+    internal static extern unsafe int CodecvtOut(std.codecvt* self, int* state, sbyte* first1, sbyte* last1, sbyte** next1, sbyte* first2, sbyte* last2, sbyte** next2);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* StreamBufStepBack(std.az* self);
+    internal static extern unsafe sbyte* StreamBufStepBack(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe sbyte* StreamBufStepForward(std.az* self);
+    internal static extern unsafe sbyte* StreamBufStepForward(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void BasicIosClear(std.bb* self, int state, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool reraise);
+    internal static extern unsafe void BasicIosClear(std.basic_ios* self, int state, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool reraise);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.an* IStreamCtor(std.an* self, std.az* buffer, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isStd, int mode);
+    internal static extern unsafe std.basic_istream* IStreamCtor(std.basic_istream* self, std.basic_streambuf* buffer, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isStd, int mode);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int CodecvtUnshift(std.ay* self, int* state, sbyte* first, sbyte* last, sbyte** next);
+    internal static extern unsafe int CodecvtUnshift(std.codecvt* self, int* state, sbyte* first, sbyte* last, sbyte** next);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void StreamBufInit(std.az* self);
+    internal static extern unsafe void StreamBufInit(std.basic_streambuf* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "StreamBufInitPointers", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void StreamBufInit(std.az* self, sbyte** readBegin, sbyte** readCurrent, int* readCount, sbyte** putBegin, sbyte** putCurrent, int* putCount);
+    internal static extern unsafe void StreamBufInit(std.basic_streambuf* self, sbyte** readBegin, sbyte** readCurrent, int* readCount, sbyte** putBegin, sbyte** putCurrent, int* putCount);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.locale* StreamBufGetLocale(std.az* self, std.locale* result);
+    internal static extern unsafe std.locale* StreamBufGetLocale(std.basic_streambuf* self, std.locale* result);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -511,11 +511,11 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.XML.Document* DomParserParseString(Poco.XML.DOMParser* self, std.am* xml);
+    internal static extern unsafe Poco.XML.Document* DomParserParseString(Poco.XML.DOMParser* self, std.basic_string* xml);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.XML.NodeList* ElementGetElementsByTagName(Poco.XML.Element* self, std.am* name);
+    internal static extern unsafe Poco.XML.NodeList* ElementGetElementsByTagName(Poco.XML.Element* self, std.basic_string* name);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -593,12 +593,12 @@ internal partial class Module1 {
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.ao* OStreamCtor(std.ao* self, std.az* buffer, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isStd, int mode);
+    internal static extern unsafe std.basic_ostream* OStreamCtor(std.basic_ostream* self, std.basic_streambuf* buffer, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isStd, int mode);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void OStreamDestroy(std.ao* self);
+    internal static extern unsafe void OStreamDestroy(std.basic_ostream* self);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -620,16 +620,16 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.DateTime* DateTimeParserParse(Poco.DateTime* result, std.am* text, int* timeZoneDifferential);
+    internal static extern unsafe Poco.DateTime* DateTimeParserParse(Poco.DateTime* result, std.basic_string* text, int* timeZoneDifferential);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static extern unsafe bool DateTimeParserTryParse(std.am* format, std.am* text, Poco.DateTime* result, int* timeZoneDifferential);
+    internal static extern unsafe bool DateTimeParserTryParse(std.basic_string* format, std.basic_string* text, Poco.DateTime* result, int* timeZoneDifferential);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void DateTimeFormatterFormat(std.am* result, Poco.DateTime* dateTime, std.am* format, int timeZoneDifferential);
+    internal static extern unsafe void DateTimeFormatterFormat(std.basic_string* result, Poco.DateTime* dateTime, std.basic_string* format, int timeZoneDifferential);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -645,7 +645,7 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void StringStreamText(std.am* result, std.ap* stream);
+    internal static extern unsafe void StringStreamText(std.basic_string* result, std.basic_ostringstream* stream);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -653,7 +653,7 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void JsonStringify(Poco.Dynamic.Var* value, std.ao* output, uint indent, int step, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool preserveKeyOrder);
+    internal static extern unsafe void JsonStringify(Poco.Dynamic.Var* value, std.basic_ostream* output, uint indent, int step, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool preserveKeyOrder);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -661,19 +661,19 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.Dynamic.Var* JsonObjectGet(Poco.JSON.Object* self, Poco.Dynamic.Var* result, std.am* key);
+    internal static extern unsafe Poco.Dynamic.Var* JsonObjectGet(Poco.JSON.Object* self, Poco.Dynamic.Var* result, std.basic_string* key);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void JsonObjectGetNames(Poco.JSON.Object* self, std.fj* names);
+    internal static extern unsafe void JsonObjectGetNames(Poco.JSON.Object* self, std.string_vector* names);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void JsonObjectSet(Poco.JSON.Object* self, std.am* key, Poco.Dynamic.Var* value);
+    internal static extern unsafe void JsonObjectSet(Poco.JSON.Object* self, std.basic_string* key, Poco.Dynamic.Var* value);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void JsonObjectStringify(Poco.JSON.Object* self, std.ao* output, uint indent, int step);
+    internal static extern unsafe void JsonObjectStringify(Poco.JSON.Object* self, std.basic_ostream* output, uint indent, int step);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -685,15 +685,15 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.ex* JsonArrayGetObject(Poco.JSON.Array* self, Poco.ex* result, uint index);
+    internal static extern unsafe Poco.JSON.Object.Ptr* JsonArrayGetObject(Poco.JSON.Array* self, Poco.JSON.Object.Ptr* result, uint index);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void JsonArrayStringify(Poco.JSON.Array* self, std.ao* output, uint indent, int step);
+    internal static extern unsafe void JsonArrayStringify(Poco.JSON.Array* self, std.basic_ostream* output, uint indent, int step);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.JSON.Parser* JsonParserCtor(Poco.JSON.Parser* self, Poco.fg* handler, uint bufferSize);
+    internal static extern unsafe Poco.JSON.Parser* JsonParserCtor(Poco.JSON.Parser* self, Poco.JSON.Handler.Ptr* handler, uint bufferSize);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -701,11 +701,11 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.Dynamic.Var* JsonParserParse(Poco.JSON.Parser* self, Poco.Dynamic.Var* result, std.am* json);
+    internal static extern unsafe Poco.Dynamic.Var* JsonParserParse(Poco.JSON.Parser* self, Poco.Dynamic.Var* result, std.basic_string* json);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.BadCastException* BadCastExceptionCtor(Poco.BadCastException* self, std.am* message, int code);
+    internal static extern unsafe Poco.BadCastException* BadCastExceptionCtor(Poco.BadCastException* self, std.basic_string* message, int code);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -713,11 +713,11 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.NotImplementedException* NotImplementedExceptionCtor(Poco.NotImplementedException* self, std.am* message, int code);
+    internal static extern unsafe Poco.NotImplementedException* NotImplementedExceptionCtor(Poco.NotImplementedException* self, std.basic_string* message, int code);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.InvalidAccessException* InvalidAccessExceptionCtor(Poco.InvalidAccessException* self, std.am* message, int code);
+    internal static extern unsafe Poco.InvalidAccessException* InvalidAccessExceptionCtor(Poco.InvalidAccessException* self, std.basic_string* message, int code);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
@@ -762,35 +762,35 @@ internal partial class Module1 {
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void StringCombine(std.am* result, std.am* first, std.am* second);
+    internal static extern unsafe void StringCombine(std.basic_string* result, std.basic_string* first, std.basic_string* second);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe Poco.RangeException* RangeExceptionCtor(Poco.RangeException* self, std.am* message, int code);
+    internal static extern unsafe Poco.RangeException* RangeExceptionCtor(Poco.RangeException* self, std.basic_string* message, int code);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe int ParseInt(std.am* text, sbyte thousandSeparator);
+    internal static extern unsafe int ParseInt(std.basic_string* text, sbyte thousandSeparator);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe uint ParseUnsigned(std.am* text, sbyte thousandSeparator);
+    internal static extern unsafe uint ParseUnsigned(std.basic_string* text, sbyte thousandSeparator);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe long ParseInt64(std.am* text, sbyte thousandSeparator);
+    internal static extern unsafe long ParseInt64(std.basic_string* text, sbyte thousandSeparator);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ulong ParseUnsigned64(std.am* text, sbyte thousandSeparator);
+    internal static extern unsafe ulong ParseUnsigned64(std.basic_string* text, sbyte thousandSeparator);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe double ParseFloat(std.am* text, sbyte decimalSeparator, sbyte thousandSeparator);
+    internal static extern unsafe double ParseFloat(std.basic_string* text, sbyte decimalSeparator, sbyte thousandSeparator);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.am* FormatString(std.am* result, std.am* format, Poco.Any* first, Poco.Any* second);
+    internal static extern unsafe std.basic_string* FormatString(std.basic_string* result, std.basic_string* format, Poco.Any* first, Poco.Any* second);
 
     [System.Runtime.InteropServices.DllImport("msvcrt", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -880,10 +880,10 @@ internal partial class Module1 {
     /// The stream's ios part sits 104 bytes into the object. The stream part is destroyed before
     /// the shared ios part, which is the reverse of construction.
     /// </summary>
-    internal static unsafe void DestroyStringStream(std.aw* self) {
-        std.aw* ios = (std.aw*)((nint)self + 104);
+    internal static unsafe void DestroyStringStream(std.basic_stringstream* self) {
+        std.basic_stringstream* ios = (std.basic_stringstream*)((nint)self + 104);
         DestroyStringStreamBuffer(ios);
-        BasicIosDestroy((std.bb*)ios);
+        BasicIosDestroy((std.basic_ios*)ios);
     }
 
     /// <summary>
@@ -893,7 +893,7 @@ internal partial class Module1 {
     internal static unsafe void DestroyBase64Encoder(Poco.Base64Encoder* self) {
         Poco.Base64Encoder* ios = (Poco.Base64Encoder*)((nint)self + 104);
         Base64EncoderDestroy(ios);
-        BasicIosDestroy((std.bb*)ios);
+        BasicIosDestroy((std.basic_ios*)ios);
     }
 
     /// <summary>
@@ -901,7 +901,7 @@ internal partial class Module1 {
     /// starts from an empty inline buffer and never treats leftover bytes as a heap pointer.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.am* StringCtor(std.am* self, std.am* _Right) {
+    internal static unsafe std.basic_string* StringCtor(std.basic_string* self, std.basic_string* _Right) {
         *(int*)((nint)self + 16) = 0;
         *(int*)((nint)self + 20) = 0;
         // The last argument uint.MaxValue copies _Right from position 0 to its end, whatever its
@@ -911,7 +911,7 @@ internal partial class Module1 {
         return self;
     }
 
-    internal static unsafe std.am* StringCtor(std.am* self) {
+    internal static unsafe std.basic_string* StringCtor(std.basic_string* self) {
         *(int*)((nint)self + 16) = 0;
         *(int*)((nint)self + 20) = 0;
         StringTidy(self, false, 0u);
@@ -922,7 +922,7 @@ internal partial class Module1 {
     /// The length is found by scanning to the terminator. For "abc" the scan stops at offset 3,
     /// giving length 3, and an empty string gives 0 without scanning. _Ptr must not be null.
     /// </summary>
-    internal static unsafe std.am* StringCtor(std.am* self, sbyte* _Ptr) {
+    internal static unsafe std.basic_string* StringCtor(std.basic_string* self, sbyte* _Ptr) {
         *(int*)((nint)self + 16) = 0;
         *(int*)((nint)self + 20) = 0;
         StringTidy(self, false, 0u);
@@ -944,14 +944,14 @@ internal partial class Module1 {
     /// <summary>
     /// Releasing with true frees any heap buffer; inline strings have nothing to free.
     /// </summary>
-    internal static unsafe void StringDestroy(std.am* self) {
+    internal static unsafe void StringDestroy(std.basic_string* self) {
         StringTidy(self, true, 0u);
     }
 
     /// <summary>
     /// Self-assignment is skipped, so the string is never cleared and then copied from itself.
     /// </summary>
-    internal static unsafe std.am* StringAssign(std.am* self, std.am* _Right) {
+    internal static unsafe std.basic_string* StringAssign(std.basic_string* self, std.basic_string* _Right) {
         if ((nint)self != (nint)_Right) {
             StringAssign(self, _Right, 0u, uint.MaxValue);
         }
@@ -964,7 +964,7 @@ internal partial class Module1 {
     /// characters live on the heap behind the pointer at offset 0; below 16 they sit inline
     /// starting at offset 0. For example, "abc" with capacity 15 is read inline.
     /// </summary>
-    internal static unsafe int StringCompare(std.am* self, std.am* _Right) {
+    internal static unsafe int StringCompare(std.basic_string* self, std.basic_string* _Right) {
         sbyte* data;
         uint length = (uint)(*(int*)((nint)_Right + 16));
         if (16u <= (uint)(*(int*)((nint)_Right + 20))) {
@@ -975,7 +975,7 @@ internal partial class Module1 {
         return StringCompare(self, 0u, (uint)(*(int*)((nint)self + 16)), data, length);
     }
 
-    internal static unsafe int StringCompare(std.am* self, sbyte* _Ptr) {
+    internal static unsafe int StringCompare(std.basic_string* self, sbyte* _Ptr) {
         sbyte* end;
         uint length;
         if (*_Ptr == 0) {
@@ -1001,7 +1001,7 @@ internal partial class Module1 {
         return self;
     }
 
-    internal static unsafe std.be* GetBegin(std.bd* self, std.be* result) {
+    internal static unsafe std.string_map_iterator* GetBegin(std.string_map* self, std.string_map_iterator* result) {
         *(int*)result = *(int*)self;
         return result;
     }
@@ -1009,7 +1009,7 @@ internal partial class Module1 {
     /// <summary>
     /// Zero means nothing is held, so there is nothing to release.
     /// </summary>
-    internal static unsafe void ReleaseAutoPtr(Poco.av* self) {
+    internal static unsafe void ReleaseAutoPtr(Poco.Net.Context.Ptr* self) {
         uint pointer = (uint)(*(int*)self);
         if (pointer != 0u) {
             ReleaseReference(pointer);
@@ -1020,7 +1020,7 @@ internal partial class Module1 {
         delete(*(void**)self);
     }
 
-    internal static unsafe std.bd* TreeCtor(std.bd* self, std.bl* _Parg, std.bm* _Al) {
+    internal static unsafe std.string_map* TreeCtor(std.string_map* self, std.string_less* _Parg, std.string_map_allocator* _Al) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)self = NewHeadNode((std.bo*)self);
@@ -1032,18 +1032,18 @@ internal partial class Module1 {
     /// Either way, all get and put pointers are then nulled, the word at 56 is cleared, and bit 1
     /// is dropped, so a repeated call frees nothing twice.
     /// </summary>
-    internal static unsafe void StringBufTidy(std.bf* self) {
+    internal static unsafe void StringBufTidy(std.basic_stringbuf* self) {
         if ((*(int*)((nint)self + 60) & 1) != 0) {
-            if (StreamBufPutCurrent((std.az*)self) != null) {
-                StreamBufPutEnd((std.az*)self);
+            if (StreamBufPutCurrent((std.basic_streambuf*)self) != null) {
+                StreamBufPutEnd((std.basic_streambuf*)self);
             } else {
-                StreamBufReadEnd((std.az*)self);
+                StreamBufReadEnd((std.basic_streambuf*)self);
             }
-            StreamBufReadBegin((std.az*)self);
-            delete((void*)StreamBufReadBegin((std.az*)self));
+            StreamBufReadBegin((std.basic_streambuf*)self);
+            delete((void*)StreamBufReadBegin((std.basic_streambuf*)self));
         }
-        StreamBufSetRead((std.az*)self, null, null, null);
-        StreamBufSetPut((std.az*)self, null, null);
+        StreamBufSetRead((std.basic_streambuf*)self, null, null, null);
+        StreamBufSetPut((std.basic_streambuf*)self, null, null);
         *(int*)((nint)self + 56) = 0;
         *(int*)((nint)self + 60) = *(int*)((nint)self + 60) & -2;
     }
@@ -1053,7 +1053,7 @@ internal partial class Module1 {
         return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe void FreeNode(std.bo* self, std.bn* _Pnode) {
+    internal static unsafe void FreeNode(std.bo* self, std.string_map_node* _Pnode) {
         delete((void*)_Pnode);
     }
 
@@ -1062,7 +1062,7 @@ internal partial class Module1 {
     /// Without bit 2 it gets bit 2. Bit 8 is carried over as 8, and bit 4 becomes 16. For example,
     /// _Mode 3 gives 0, and _Mode 1 gives 2.
     /// </summary>
-    internal static unsafe int StringBufGetState(std.bf* self, int _Mode) {
+    internal static unsafe int StringBufGetState(std.basic_stringbuf* self, int _Mode) {
         int state = 0;
         int initial;
         if ((_Mode & 1) != 0) {
@@ -1083,8 +1083,8 @@ internal partial class Module1 {
         return state;
     }
 
-    internal static unsafe std.br* IteratorCtor(std.br* self, std.bn* _Pnode, std.bq* _Plist) {
-        *(std.bn**)self = _Pnode;
+    internal static unsafe std.br* IteratorCtor(std.br* self, std.string_map_node* _Pnode, std.bq* _Plist) {
+        *(std.string_map_node**)self = _Pnode;
         return self;
     }
 
@@ -1094,21 +1094,21 @@ internal partial class Module1 {
     /// A nonzero byte at offset 13 marks the sentinel node and stops the walk. The next link is
     /// read before the node is deleted, because it cannot be read afterwards.
     /// </summary>
-    internal static unsafe void TreeErase(std.bd* self, std.bn* _Rootnode) {
-        std.bn* next = _Rootnode;
+    internal static unsafe void TreeErase(std.string_map* self, std.string_map_node* _Rootnode) {
+        std.string_map_node* next = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 13) == 0) {
             do {
-                TreeErase(self, *(std.bn**)((nint)next + 8));
-                next = *(std.bn**)next;
+                TreeErase(self, *(std.string_map_node**)((nint)next + 8));
+                next = *(std.string_map_node**)next;
                 // The stored value at offset 16 is torn down before its node's memory is released.
-                DestroyStringPair((std.bh*)((nint)_Rootnode + 16), 0u);
+                DestroyStringPair((std.string_map_pair*)((nint)_Rootnode + 16), 0u);
                 delete((void*)_Rootnode);
                 _Rootnode = next;
             } while (*(sbyte*)((nint)next + 13) == 0);
         }
     }
 
-    internal static unsafe std.bo* TreeCtor(std.bo* self, std.bm* allocator) {
+    internal static unsafe std.bo* TreeCtor(std.bo* self, std.string_map_allocator* allocator) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)self = NewHeadNode(self);
@@ -1123,7 +1123,7 @@ internal partial class Module1 {
     /// same inline-or-heap rule as StringCompare, used as the ordering for sorted lookups.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool StringLess(std.am* _Left, std.am* _Right) {
+    internal static unsafe bool StringLess(std.basic_string* _Left, std.basic_string* _Right) {
         sbyte* data;
         uint length = (uint)(*(int*)((nint)_Right + 16));
         if (16u <= (uint)(*(int*)((nint)_Right + 20))) {
@@ -1134,8 +1134,8 @@ internal partial class Module1 {
         return (byte)(StringCompare(_Left, 0u, (uint)(*(int*)((nint)_Left + 16)), data, length) < 0 ? 1 : 0) != 0;
     }
 
-    internal static unsafe void TreeDestroyNode(std.bd* self, std.bn* _Newnode) {
-        DestroyStringPair((std.bh*)((nint)_Newnode + 16), 0u);
+    internal static unsafe void TreeDestroyNode(std.string_map* self, std.string_map_node* _Newnode) {
+        DestroyStringPair((std.string_map_pair*)((nint)_Newnode + 16), 0u);
         delete((void*)_Newnode);
     }
 
@@ -1155,24 +1155,24 @@ internal partial class Module1 {
         return (byte)success != 0;
     }
 
-    internal static unsafe void SetResponseData(CSPHTTPClientResponse* self, std.am* inRespData) {
-        StringAssign((std.am*)((nint)self + 4), inRespData);
+    internal static unsafe void SetResponseData(CSPHTTPClientResponse* self, std.basic_string* inRespData) {
+        StringAssign((std.basic_string*)((nint)self + 4), inRespData);
     }
 
     /// <summary>
     /// The ios part is at offset 112 for this stream type.
     /// </summary>
-    internal static unsafe void DestroyFileStream(std.dp* self) {
-        std.dp* ios = (std.dp*)((nint)self + 112);
+    internal static unsafe void DestroyFileStream(std.basic_fstream* self) {
+        std.basic_fstream* ios = (std.basic_fstream*)((nint)self + 112);
         DestroyFileStreamBuffer(ios);
-        BasicIosDestroy((std.bb*)ios);
+        BasicIosDestroy((std.basic_ios*)ios);
     }
 
     /// <summary>
     /// Self-move is skipped. Otherwise the target is released first, and only then is the source
     /// taken over, so the target's old heap buffer is not lost.
     /// </summary>
-    internal static unsafe std.am* StringMoveAssign(std.am* self, std.am* _Right) {
+    internal static unsafe std.basic_string* StringMoveAssign(std.basic_string* self, std.basic_string* _Right) {
         if ((nint)self != (nint)_Right) {
             StringTidy(self, true, 0u);
             StringTakeOver(self, _Right);
@@ -1183,7 +1183,7 @@ internal partial class Module1 {
     /// <summary>
     /// Releases the held document only when it is set; zero means empty.
     /// </summary>
-    internal static unsafe void ReleaseDocument(Poco.dq* self) {
+    internal static unsafe void ReleaseDocument(Poco.XML.DocumentPtr* self) {
         uint document = (uint)(*(int*)self);
         if (document != 0u) {
             ReleaseDocumentReference(document);
@@ -1194,14 +1194,14 @@ internal partial class Module1 {
     /// Both lock and unlock do nothing when no file is attached, so they can be called on a closed
     /// buffer.
     /// </summary>
-    internal static unsafe void FileBufLock(std.dr* self) {
+    internal static unsafe void FileBufLock(std.basic_filebuf* self) {
         _iobuf* file = *(_iobuf**)((nint)self + 80);
         if (file != null) {
             _lock_file(file);
         }
     }
 
-    internal static unsafe void FileBufUnlock(std.dr* self) {
+    internal static unsafe void FileBufUnlock(std.basic_filebuf* self) {
         _iobuf* file = *(_iobuf**)((nint)self + 80);
         if (file != null) {
             _unlock_file(file);
@@ -1214,10 +1214,10 @@ internal partial class Module1 {
     /// only when no converter is set at offset 64. Last of all it falls back to the one-byte slot
     /// at offset 68. Returns -1 when the character cannot be put back.
     /// </summary>
-    internal static unsafe int FileBufPutBack(std.dr* self, int _Meta) {
-        if (StreamBufReadCurrent((std.az*)self) != null && (nuint)(nint)StreamBufReadBegin((std.az*)self) < (nuint)(nint)StreamBufReadCurrent((std.az*)self)) {
-            if ((byte)(-1 == _Meta ? 1 : 0) != 0 || (byte)((byte)(*(sbyte*)((nint)StreamBufReadCurrent((std.az*)self) - 1)) == _Meta ? 1 : 0) != 0) {
-                StreamBufStepBack((std.az*)self);
+    internal static unsafe int FileBufPutBack(std.basic_filebuf* self, int _Meta) {
+        if (StreamBufReadCurrent((std.basic_streambuf*)self) != null && (nuint)(nint)StreamBufReadBegin((std.basic_streambuf*)self) < (nuint)(nint)StreamBufReadCurrent((std.basic_streambuf*)self)) {
+            if ((byte)(-1 == _Meta ? 1 : 0) != 0 || (byte)((byte)(*(sbyte*)((nint)StreamBufReadCurrent((std.basic_streambuf*)self) - 1)) == _Meta ? 1 : 0) != 0) {
+                StreamBufStepBack((std.basic_streambuf*)self);
                 int result;
                 // Putting back -1 succeeds with 0, so the caller does not mistake the result for
                 // end of file.
@@ -1229,7 +1229,7 @@ internal partial class Module1 {
                 return result;
             }
         }
-        std.dr* putBackChar;
+        std.basic_filebuf* putBackChar;
         _iobuf* file = *(_iobuf**)((nint)self + 80);
         if (file != null && (byte)(-1 == _Meta ? 1 : 0) == 0) {
             if (*(int*)((nint)self + 64) == 0) {
@@ -1243,10 +1243,10 @@ internal partial class Module1 {
                     return _Meta;
                 }
             }
-            putBackChar = (std.dr*)((nint)self + 68);
+            putBackChar = (std.basic_filebuf*)((nint)self + 68);
             // The single slot can hold only one character; if it is already the read position, a
             // second put-back fails.
-            if ((nint)StreamBufReadCurrent((std.az*)self) != (nint)putBackChar) {
+            if ((nint)StreamBufReadCurrent((std.basic_streambuf*)self) != (nint)putBackChar) {
                 *(sbyte*)putBackChar = (sbyte)_Meta;
                 FileBufSetBack(self);
                 return _Meta;
@@ -1261,7 +1261,7 @@ internal partial class Module1 {
     /// picks mode 0. The stream state is rebuilt only when setvbuf succeeds; otherwise null is
     /// returned and the state is left as it was.
     /// </summary>
-    internal static unsafe std.az* FileBufSetBuffer(std.dr* self, sbyte* _Buffer, long _Count) {
+    internal static unsafe std.basic_streambuf* FileBufSetBuffer(std.basic_filebuf* self, sbyte* _Buffer, long _Count) {
         int mode;
         _iobuf* file = *(_iobuf**)((nint)self + 80);
         if (file != null) {
@@ -1271,8 +1271,8 @@ internal partial class Module1 {
                 mode = 0;
             }
             if (setvbuf(file, _Buffer, mode, (uint)_Count) == 0) {
-                FileBufInit(self, *(_iobuf**)((nint)self + 80), std.dr._Initfl._Openfl);
-                return (std.az*)self;
+                FileBufInit(self, *(_iobuf**)((nint)self + 80), std.basic_filebuf._Initfl._Openfl);
+                return (std.basic_streambuf*)self;
             }
         }
         return null;
@@ -1282,13 +1282,13 @@ internal partial class Module1 {
     /// When the locale needs no conversion, the converter slot at offset 64 stays 0; the put-back
     /// code relies on that 0 before using ungetc.
     /// </summary>
-    internal static unsafe void FileBufInitCvt(std.dr* self, std.locale* _Loc) {
-        std.ay* codecvt = GetCodecvtFacet(_Loc);
+    internal static unsafe void FileBufInitCvt(std.basic_filebuf* self, std.locale* _Loc) {
+        std.codecvt* codecvt = GetCodecvtFacet(_Loc);
         if (CodecvtAlwaysNoconv((std.codecvt_base*)codecvt)) {
             *(int*)((nint)self + 64) = 0;
         } else {
-            *(std.ay**)((nint)self + 64) = codecvt;
-            StreamBufInit((std.az*)self);
+            *(std.codecvt**)((nint)self + 64) = codecvt;
+            StreamBufInit((std.basic_streambuf*)self);
         }
     }
 
@@ -1301,7 +1301,7 @@ internal partial class Module1 {
     /// and then kept. Any different, non-null old document is released before the new one is
     /// stored.
     /// </summary>
-    internal static unsafe Poco.dq* AssignDocument(Poco.dq* self, Poco.XML.Document* ptr) {
+    internal static unsafe Poco.XML.DocumentPtr* AssignDocument(Poco.XML.DocumentPtr* self, Poco.XML.Document* ptr) {
         uint current = (uint)(*(int*)self);
         if (!((int)current == (nint)ptr)) {
             if (current != 0u) {
@@ -1317,17 +1317,17 @@ internal partial class Module1 {
     /// pointers are then tied to the FILE's own pointer and count fields at offsets 8, 0 and 4, so
     /// reads and writes go through the C runtime buffer directly.
     /// </summary>
-    internal static unsafe void FileBufInit(std.dr* self, _iobuf* _File, std.dr._Initfl _Which) {
+    internal static unsafe void FileBufInit(std.basic_filebuf* self, _iobuf* _File, std.basic_filebuf._Initfl _Which) {
         _iobuf* count;
         sbyte** next;
-        int closeFile = _Which == std.dr._Initfl._Openfl ? 1 : 0;
+        int closeFile = _Which == std.basic_filebuf._Initfl._Openfl ? 1 : 0;
         *(sbyte*)((nint)self + 76) = (sbyte)closeFile;
         *(sbyte*)((nint)self + 69) = 0;
-        StreamBufInit((std.az*)self);
+        StreamBufInit((std.basic_streambuf*)self);
         if (_File != null) {
             next = (sbyte**)((nint)_File + 8);
             count = (_iobuf*)((nint)_File + 4);
-            StreamBufInit((std.az*)self, next, (sbyte**)_File, (int*)count, next, (sbyte**)_File, (int*)count);
+            StreamBufInit((std.basic_streambuf*)self, next, (sbyte**)_File, (int*)count, next, (sbyte**)_File, (int*)count);
         }
         *(_iobuf**)((nint)self + 80) = _File;
         *(int*)((nint)self + 72) = initialConversionState;
@@ -1338,10 +1338,10 @@ internal partial class Module1 {
     /// Restores the read range that FileBufSetBack saved, but only while the one-byte slot is
     /// active.
     /// </summary>
-    internal static unsafe void FileBufResetBack(std.dr* self) {
-        if ((nint)StreamBufReadBegin((std.az*)self) == (nint)self + 68) {
+    internal static unsafe void FileBufResetBack(std.basic_filebuf* self) {
+        if ((nint)StreamBufReadBegin((std.basic_streambuf*)self) == (nint)self + 68) {
             sbyte* savedBegin = *(sbyte**)((nint)self + 56);
-            StreamBufSetRead((std.az*)self, savedBegin, savedBegin, *(sbyte**)((nint)self + 60));
+            StreamBufSetRead((std.basic_streambuf*)self, savedBegin, savedBegin, *(sbyte**)((nint)self + 60));
         }
     }
 
@@ -1350,16 +1350,16 @@ internal partial class Module1 {
     /// only when the slot is not already active, so the saved range is never overwritten with the
     /// slot itself. The slot then spans 68 to 69.
     /// </summary>
-    internal static unsafe void FileBufSetBack(std.dr* self) {
-        std.dr* putBackChar = (std.dr*)((nint)self + 68);
-        if ((nint)StreamBufReadBegin((std.az*)self) != (nint)putBackChar) {
-            *(sbyte**)((nint)self + 56) = StreamBufReadBegin((std.az*)self);
-            *(sbyte**)((nint)self + 60) = StreamBufReadEnd((std.az*)self);
+    internal static unsafe void FileBufSetBack(std.basic_filebuf* self) {
+        std.basic_filebuf* putBackChar = (std.basic_filebuf*)((nint)self + 68);
+        if ((nint)StreamBufReadBegin((std.basic_streambuf*)self) != (nint)putBackChar) {
+            *(sbyte**)((nint)self + 56) = StreamBufReadBegin((std.basic_streambuf*)self);
+            *(sbyte**)((nint)self + 60) = StreamBufReadEnd((std.basic_streambuf*)self);
         }
-        StreamBufSetRead((std.az*)self, (sbyte*)putBackChar, (sbyte*)putBackChar, (sbyte*)((nint)self + 69));
+        StreamBufSetRead((std.basic_streambuf*)self, (sbyte*)putBackChar, (sbyte*)putBackChar, (sbyte*)((nint)self + 69));
     }
 
-    internal static unsafe std.aj* StringIteratorCtor(std.aj* self, sbyte* _Parg, std._Container_base0* _Pstring) {
+    internal static unsafe std.string_iterator* StringIteratorCtor(std.string_iterator* self, sbyte* _Parg, std._Container_base0* _Pstring) {
         *(sbyte**)self = _Parg;
         return self;
     }
@@ -1367,17 +1367,17 @@ internal partial class Module1 {
     /// <summary>
     /// For input string streams, the ios part is at offset 80.
     /// </summary>
-    internal static unsafe void DestroyInputStringStream(std.et* self) {
-        std.et* ios = (std.et*)((nint)self + 80);
+    internal static unsafe void DestroyInputStringStream(std.basic_istringstream* self) {
+        std.basic_istringstream* ios = (std.basic_istringstream*)((nint)self + 80);
         DestroyStringStreamBuffer(ios);
-        BasicIosDestroy((std.bb*)ios);
+        BasicIosDestroy((std.basic_ios*)ios);
     }
 
     /// <summary>
     /// Elements are 4 bytes wide, so the byte distance between last and first is shifted right by
     /// 2. For example, a distance of 12 bytes gives 3.
     /// </summary>
-    internal static unsafe uint VectorSize(std.fd* self) {
+    internal static unsafe uint VectorSize(std.var_vector* self) {
         return (uint)(*(int*)((nint)self + 4) - *(int*)self >> 2);
     }
 
@@ -1386,7 +1386,7 @@ internal partial class Module1 {
     /// counter at ptr must not be null, because it is incremented without a check.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe Poco.ex* SharedPtrCopy(Poco.ex* self, Poco.ex* ptr) {
+    internal static unsafe Poco.JSON.Object.Ptr* SharedPtrCopy(Poco.JSON.Object.Ptr* self, Poco.JSON.Object.Ptr* ptr) {
         int* counter = *(int**)ptr;
         *(int**)self = counter;
         *(int*)((nint)self + 4) = *(int*)((nint)ptr + 4);
@@ -1410,7 +1410,7 @@ internal partial class Module1 {
         return result;
     }
 
-    internal static unsafe void StringVectorDestroy(std.fj* self) {
+    internal static unsafe void StringVectorDestroy(std.string_vector* self) {
         StringVectorTidy(self);
     }
 
@@ -1422,7 +1422,7 @@ internal partial class Module1 {
         delete(*(void**)self);
     }
 
-    internal static unsafe void DeleteHead(std.fm* self) {
+    internal static unsafe void DeleteHead(std.string_list* self) {
         delete(*(void**)self);
     }
 
@@ -1434,7 +1434,7 @@ internal partial class Module1 {
     /// Destroys each Var in [_First, _Last) in steps of 4 bytes. An empty range, where _First
     /// equals _Last, destroys nothing.
     /// </summary>
-    internal static unsafe void DestroyVarRange(std.fd* self, Poco.Dynamic.Var* _First, Poco.Dynamic.Var* _Last) {
+    internal static unsafe void DestroyVarRange(std.var_vector* self, Poco.Dynamic.Var* _First, Poco.Dynamic.Var* _Last) {
         Poco.Dynamic.Var* current = _First;
         if ((nint)_First != (nint)_Last) {
             do {
@@ -1448,7 +1448,7 @@ internal partial class Module1 {
     /// Only acts when storage exists. The elements are destroyed before the block is deleted, and
     /// the three pointers are then cleared so a second call does nothing.
     /// </summary>
-    internal static unsafe void VarVectorTidy(std.fd* self) {
+    internal static unsafe void VarVectorTidy(std.var_vector* self) {
         if (*(int*)self != 0) {
             OrphanAll((std._Container_base0*)self);
             DestroyVarRange(self, *(Poco.Dynamic.Var**)self, *(Poco.Dynamic.Var**)((nint)self + 4));
@@ -1481,14 +1481,14 @@ internal partial class Module1 {
         return result;
     }
 
-    internal static unsafe std.fm* ListCtor(std.fm* self, std.fx* _Al) {
+    internal static unsafe std.string_list* ListCtor(std.string_list* self, std.fx* _Al) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)self = NewListNode((std.fy*)self, 0, 0);
         return self;
     }
 
-    internal static unsafe std.gd* GetBegin(std.gc* self, std.gd* result) {
+    internal static unsafe std.var_map_iterator* GetBegin(std.var_map* self, std.var_map_iterator* result) {
         *(int*)result = *(int*)self;
         return result;
     }
@@ -1509,10 +1509,10 @@ internal partial class Module1 {
     /// Same order as VarVectorTidy: strings first, then the block, then the three pointers are
     /// zeroed.
     /// </summary>
-    internal static unsafe void StringVectorTidy(std.fj* self) {
+    internal static unsafe void StringVectorTidy(std.string_vector* self) {
         if (*(int*)self != 0) {
             OrphanAll((std._Container_base0*)self);
-            DestroyStringRange(self, *(std.am**)self, *(std.am**)((nint)self + 4));
+            DestroyStringRange(self, *(std.basic_string**)self, *(std.basic_string**)((nint)self + 4));
             delete(*(void**)self);
             *(int*)self = 0;
             *(int*)((nint)self + 4) = 0;
@@ -1529,12 +1529,12 @@ internal partial class Module1 {
         delete((void*)_Pnode);
     }
 
-    internal static unsafe void DestroyStringNode(std.fm* self, std.gb* _Pnode) {
-        StringTidy((std.am*)((nint)_Pnode + 8), true, 0u);
+    internal static unsafe void DestroyStringNode(std.string_list* self, std.string_list_node* _Pnode) {
+        StringTidy((std.basic_string*)((nint)_Pnode + 8), true, 0u);
         delete((void*)_Pnode);
     }
 
-    internal static unsafe void FreeNode(std.fy* self, std.gb* _Pnode) {
+    internal static unsafe void FreeNode(std.fy* self, std.string_list_node* _Pnode) {
         delete((void*)_Pnode);
     }
 
@@ -1542,8 +1542,8 @@ internal partial class Module1 {
         delete((void*)_Pnode);
     }
 
-    internal static unsafe std.el* IteratorCtor(std.el* self, std.gb* _Pnode, std.ga* _Plist) {
-        *(std.gb**)self = _Pnode;
+    internal static unsafe std.el* IteratorCtor(std.el* self, std.string_list_node* _Pnode, std.ga* _Plist) {
+        *(std.string_list_node**)self = _Pnode;
         return self;
     }
 
@@ -1551,12 +1551,12 @@ internal partial class Module1 {
     /// Same pattern as DestroyVarRange with 24-byte strings: 16 bytes of inline buffer, plus the
     /// length at 16, plus the capacity at 20.
     /// </summary>
-    internal static unsafe void DestroyStringRange(std.fj* self, std.am* _First, std.am* _Last) {
-        std.am* current = _First;
+    internal static unsafe void DestroyStringRange(std.string_vector* self, std.basic_string* _First, std.basic_string* _Last) {
+        std.basic_string* current = _First;
         if ((nint)_First != (nint)_Last) {
             do {
                 StringTidy(current, true, 0u);
-                current = (std.am*)((nint)current + 24);
+                current = (std.basic_string*)((nint)current + 24);
             } while ((nint)current != (nint)_Last);
         }
     }
@@ -1571,13 +1571,13 @@ internal partial class Module1 {
         return self;
     }
 
-    internal static unsafe std.gk* IteratorCtor(std.gk* self, std.ge* _Pnode, std.gl* _Plist) {
-        *(std.ge**)self = _Pnode;
+    internal static unsafe std.gk* IteratorCtor(std.gk* self, std.var_map_node* _Pnode, std.gl* _Plist) {
+        *(std.var_map_node**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe void TreeDestroyNode(std.gc* self, std.ge* _Newnode) {
-        DestroyStringVarPair((std.gj*)((nint)_Newnode + 16));
+    internal static unsafe void TreeDestroyNode(std.var_map* self, std.var_map_node* _Newnode) {
+        DestroyStringVarPair((std.var_map_pair*)((nint)_Newnode + 16));
         delete((void*)_Newnode);
     }
 
@@ -1766,14 +1766,14 @@ internal partial class Module1 {
         return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.gc* TreeCtor(std.gc* self, std.bl* _Parg, std.hi* _Al) {
+    internal static unsafe std.var_map* TreeCtor(std.var_map* self, std.string_less* _Parg, std.var_map_allocator* _Al) {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)self = NewHeadNode((std.gs*)self);
         return self;
     }
 
-    internal static unsafe void FreeNode(std.gs* self, std.ge* _Pnode) {
+    internal static unsafe void FreeNode(std.gs* self, std.var_map_node* _Pnode) {
         delete((void*)_Pnode);
     }
 
@@ -1781,13 +1781,13 @@ internal partial class Module1 {
     /// Same walk as the other TreeErase: a nonzero byte at offset 13 ends it, and the link at
     /// offset 0 is saved before the node is deleted.
     /// </summary>
-    internal static unsafe void TreeErase(std.gc* self, std.ge* _Rootnode) {
-        std.ge* next = _Rootnode;
+    internal static unsafe void TreeErase(std.var_map* self, std.var_map_node* _Rootnode) {
+        std.var_map_node* next = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 13) == 0) {
             do {
-                TreeErase(self, *(std.ge**)((nint)next + 8));
-                next = *(std.ge**)next;
-                DestroyStringVarPair((std.gj*)((nint)_Rootnode + 16));
+                TreeErase(self, *(std.var_map_node**)((nint)next + 8));
+                next = *(std.var_map_node**)next;
+                DestroyStringVarPair((std.var_map_pair*)((nint)_Rootnode + 16));
                 delete((void*)_Rootnode);
                 _Rootnode = next;
             } while (*(sbyte*)((nint)next + 13) == 0);

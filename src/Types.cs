@@ -2,46 +2,46 @@
 // reads them by offset. A Size is given where the module allocates or lays one out by value.
 namespace std {
     internal struct ag { }
-    internal struct aj { }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 24)] internal struct am { }
-    internal struct an { }
-    internal struct ao { }
-    internal struct ap { }
+    internal struct string_iterator { }
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 24)] internal struct basic_string { }
+    internal struct basic_istream { }
+    internal struct basic_ostream { }
+    internal struct basic_ostringstream { }
     internal struct ar { }
-    internal struct aw { }
-    internal struct ay { }
-    internal struct az { }
-    internal struct bb { }
-    internal struct bc { }
-    internal struct bd { }
-    internal struct be { }
-    internal struct bf { }
-    internal struct bh { }
+    internal struct basic_stringstream { }
+    internal struct codecvt { }
+    internal struct basic_streambuf { }
+    internal struct basic_ios { }
+    internal struct sentry { }
+    internal struct string_map { }
+    internal struct string_map_iterator { }
+    internal struct basic_stringbuf { }
+    internal struct string_map_pair { }
     internal struct bi { }
     internal struct bk { }
-    internal struct bl { }
-    internal struct bm { }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 64)] internal struct bn { }
+    internal struct string_less { }
+    internal struct string_map_allocator { }
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 64)] internal struct string_map_node { }
     internal struct bo { }
     internal struct bq { }
     internal struct br { }
     internal struct bs { }
-    internal struct dp { }
-    internal struct dr { internal enum _Initfl { _Newfl, _Openfl, _Closefl } }
+    internal struct basic_fstream { }
+    internal struct basic_filebuf { internal enum _Initfl { _Newfl, _Openfl, _Closefl } }
     internal struct ej { }
     internal struct ek { }
     internal struct el { }
     internal struct em { }
     internal struct en { }
-    internal struct et { }
+    internal struct basic_istringstream { }
     internal struct ey { }
     internal struct fc { }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)] internal struct fd { }
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)] internal struct var_vector { }
     internal struct fi { }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)] internal struct fj { }
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)] internal struct string_vector { }
     internal struct fk { }
     internal struct fl { }
-    internal struct fm { }
+    internal struct string_list { }
     internal struct fn { }
     internal struct fr { }
     internal struct fs { }
@@ -52,21 +52,21 @@ namespace std {
     internal struct fx { }
     internal struct fy { }
     internal struct ga { }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 32)] internal struct gb { }
-    internal struct gc { }
-    internal struct gd { }
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 44)] internal struct ge { }
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 32)] internal struct string_list_node { }
+    internal struct var_map { }
+    internal struct var_map_iterator { }
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 44)] internal struct var_map_node { }
     internal struct gf { }
     internal struct gh { }
     internal struct gi { }
-    internal struct gj { }
+    internal struct var_map_pair { }
     internal struct gk { }
     internal struct gl { }
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)] internal struct gm { }
     internal struct gn { }
     internal struct go { }
     internal struct gs { }
-    internal struct hi { }
+    internal struct var_map_allocator { }
     internal struct _Container_base0 { }
     internal struct _Fac_tidy_reg_t { }
     internal struct bad_cast { }
@@ -93,18 +93,12 @@ namespace Poco {
     internal struct ReferenceCounter { }
     internal struct Timestamp { }
     internal struct URI { }
-    internal struct at { }
-    internal struct au { }
-    internal struct av { }
-    internal struct dq { }
-    internal struct ex { }
-    internal struct fg { }
     namespace Dynamic {
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)] internal struct Var { }
         internal struct VarHolder { }
     }
-    namespace JSON { internal struct Array { } internal struct Object { } internal struct ParseHandler { } internal struct Parser { } }
-    namespace XML { internal struct DOMParser { } internal struct Document { } internal struct Element { } internal struct NamePool { } internal struct NodeList { } }
+    namespace JSON { internal struct Array { } internal struct Handler { internal struct Ptr { } } internal struct Object { internal struct Ptr { } } internal struct ParseHandler { } internal struct Parser { } }
+    namespace XML { internal struct DOMParser { } internal struct Document { } internal struct DocumentPtr { } internal struct Element { } internal struct NamePool { } internal struct NodeList { } }
     namespace Net {
         internal struct AcceptCertificateHandler { }
         internal struct HTTPClientSession { }
@@ -113,8 +107,8 @@ namespace Poco {
         internal struct HTTPResponse { }
         internal struct HTTPSClientSession { }
         internal struct NameValueCollection { }
-        internal struct SSLManager { }
-        internal struct Context { internal enum Usage { } internal enum VerificationMode { } }
+        internal struct SSLManager { internal struct InvalidCertificateHandlerPtr { } internal struct PrivateKeyPassphraseHandlerPtr { } }
+        internal struct Context { internal enum Usage { } internal enum VerificationMode { } internal struct Ptr { } }
     }
 }
 

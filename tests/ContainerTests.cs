@@ -27,46 +27,46 @@ public unsafe class ContainerTests {
     [Fact]
     public void TreesAreMadeWithASelfLinkedHeadAndErasedWithTheirValues() {
         int live = Native.StandInLiveBlocks();
-        std.bd tree;
+        std.string_map tree;
         Module1.TreeCtor(&tree, null, null);
         byte* head = *(byte**)&tree;
         Assert.True(*(byte**)head == head && *(byte**)(head + 4) == head && *(byte**)(head + 8) == head);
         Assert.Equal(1, head[12]);
         Assert.Equal(1, head[13]);
-        std.be begin;
+        std.string_map_iterator begin;
         Module1.GetBegin(&tree, &begin);
         Assert.Equal((int)head, *(int*)&begin);
-        Module1.TreeErase(&tree, (std.bn*)*(byte**)(head + 4));
+        Module1.TreeErase(&tree, (std.string_map_node*)*(byte**)(head + 4));
 
-        byte* root = Node(sizeof(std.bn), head, head);
-        byte* left = Node(sizeof(std.bn), head, root);
-        byte* right = Node(sizeof(std.bn), head, root);
+        byte* root = Node(sizeof(std.string_map_node), head, head);
+        byte* left = Node(sizeof(std.string_map_node), head, root);
+        byte* right = Node(sizeof(std.string_map_node), head, root);
         Link(root, left, right, head);
         foreach (var node in new[] { (nint)root, (nint)left, (nint)right }) {
-            Native.NewString((std.am*)(node + 16), Long + node);
-            Native.NewString((std.am*)(node + 40), Long);
+            Native.NewString((std.basic_string*)(node + 16), Long + node);
+            Native.NewString((std.basic_string*)(node + 40), Long);
         }
         Assert.Equal(live + 1 + 3 + 6, Native.StandInLiveBlocks());
-        Module1.TreeErase(&tree, (std.bn*)root);
+        Module1.TreeErase(&tree, (std.string_map_node*)root);
         Module1.DeleteHead((std.bi*)&tree);
         Assert.Equal(live, Native.StandInLiveBlocks());
 
-        std.gc vars;
+        std.var_map vars;
         Module1.TreeCtor(&vars, null, null);
         head = *(byte**)&vars;
         Assert.True(*(byte**)(head + 4) == head && head[13] == 1);
-        root = Node(sizeof(std.ge), head, head);
-        left = Node(sizeof(std.ge), head, root);
+        root = Node(sizeof(std.var_map_node), head, head);
+        left = Node(sizeof(std.var_map_node), head, root);
         Link(root, left, head, head);
         foreach (var node in new[] { (nint)root, (nint)left }) {
-            Native.NewString((std.am*)(node + 16), Long);
+            Native.NewString((std.basic_string*)(node + 16), Long);
             *(void**)(node + 40) = Module1.@new(8u);
         }
-        byte* single = Node(sizeof(std.ge), head, head);
-        Native.NewString((std.am*)(single + 16), Long);
+        byte* single = Node(sizeof(std.var_map_node), head, head);
+        Native.NewString((std.basic_string*)(single + 16), Long);
         *(void**)(single + 40) = null;
-        Module1.TreeDestroyNode(&vars, (std.ge*)single);
-        Module1.TreeErase(&vars, (std.ge*)root);
+        Module1.TreeDestroyNode(&vars, (std.var_map_node*)single);
+        Module1.TreeErase(&vars, (std.var_map_node*)root);
         Module1.DeleteHead((std.gf*)&vars);
         Assert.Equal(live, Native.StandInLiveBlocks());
     }
@@ -74,7 +74,7 @@ public unsafe class ContainerTests {
     [Fact]
     public void ListsAreMadeWithASelfLinkedHeadAndTornDownNodeByNode() {
         int live = Native.StandInLiveBlocks();
-        std.fm list;
+        std.string_list list;
         Module1.ListCtor(&list, null);
         byte* head = *(byte**)&list;
         Assert.True(*(byte**)head == head && *(byte**)(head + 4) == head);
@@ -87,13 +87,13 @@ public unsafe class ContainerTests {
         *(byte**)first = second;
         *(byte**)(head + 4) = second;
         *(int*)((nint)(&list) + 4) = 2;
-        Native.NewString((std.am*)(first + 8), Long);
-        Native.NewString((std.am*)(second + 8), "short");
+        Native.NewString((std.basic_string*)(first + 8), Long);
+        Native.NewString((std.basic_string*)(second + 8), "short");
         Assert.Equal(live + 4, Native.StandInLiveBlocks());
 
         for (byte* node = *(byte**)head; node != head;) {
             byte* next = *(byte**)node;
-            Module1.DestroyStringNode(&list, (std.gb*)node);
+            Module1.DestroyStringNode(&list, (std.string_list_node*)node);
             node = next;
         }
         Module1.DeleteHead(&list);
@@ -112,7 +112,7 @@ public unsafe class ContainerTests {
     [Fact]
     public void VectorsCountAndFreeTheirElementsOnce() {
         int live = Native.StandInLiveBlocks();
-        std.fd vars;
+        std.var_vector vars;
         void** storage = (void**)Module1.@new(16u);
         for (int index = 0; index < 3; index++) {
             storage[index] = Module1.@new(8u);
@@ -126,13 +126,13 @@ public unsafe class ContainerTests {
         Assert.Equal(0u, Module1.VectorSize(&vars));
         Module1.VarVectorTidy(&vars);
 
-        std.fj strings;
-        std.am* texts = (std.am*)Module1.@new(48u);
+        std.string_vector strings;
+        std.basic_string* texts = (std.basic_string*)Module1.@new(48u);
         Native.NewString(texts, Long);
         Native.NewString(texts + 1, "short");
-        *(std.am**)&strings = texts;
-        *(std.am**)((nint)(&strings) + 4) = texts + 2;
-        *(std.am**)((nint)(&strings) + 8) = texts + 2;
+        *(std.basic_string**)&strings = texts;
+        *(std.basic_string**)((nint)(&strings) + 4) = texts + 2;
+        *(std.basic_string**)((nint)(&strings) + 8) = texts + 2;
         Module1.StringVectorTidy(&strings);
         Assert.True(*(int*)&strings == 0 && *(int*)((nint)(&strings) + 8) == 0);
         Module1.StringVectorDestroy(&strings);

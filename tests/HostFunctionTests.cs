@@ -54,14 +54,14 @@ public unsafe class HostFunctionTests {
     [Fact]
     public void OnlyStatuses200To206SucceedAndTheResponseKeepsItsData() {
         CSPHTTPClientResponse response;
-        std.am* data = (std.am*)((nint)(&response) + 4);
+        std.basic_string* data = (std.basic_string*)((nint)(&response) + 4);
         Module1.StringCtor(data);
         foreach (int status in new[] { 199, 200, 206, 207 }) {
             *(int*)((nint)(&response) + 28) = status;
             Assert.Equal(status == 200 || status == 206, Module1.IsSuccessStatus(&response));
         }
         int live = Native.StandInLiveBlocks();
-        std.am body;
+        std.basic_string body;
         Native.NewString(&body, "{\"id\": 42, \"state\": \"created\"}");
         Module1.SetResponseData(&response, &body);
         Module1.StringDestroy(&body);

@@ -3,7 +3,7 @@ internal static unsafe class Native {
     [System.Runtime.InteropServices.DllImport("libstandin.so")]
     internal static extern int StandInLiveBlocks();
 
-    internal static std.am* NewString(std.am* self, string text) {
+    internal static std.basic_string* NewString(std.basic_string* self, string text) {
         fixed (byte* bytes = System.Text.Encoding.ASCII.GetBytes(text + "\0")) {
             return Module1.StringCtor(self, (sbyte*)bytes);
         }
@@ -18,7 +18,7 @@ internal static unsafe class Native {
         }
     }
 
-    internal static string Read(std.am* self) {
+    internal static string Read(std.basic_string* self) {
         sbyte* data = *(int*)((nint)self + 20) >= 16 ? *(sbyte**)self : (sbyte*)self;
         return new string(data, 0, *(int*)((nint)self + 16));
     }

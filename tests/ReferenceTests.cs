@@ -22,7 +22,7 @@ public unsafe class ReferenceTests {
         int shared = 1;
         int* source = stackalloc int[2] { (int)&shared, 1234 };
         int* copy = stackalloc int[2];
-        Module1.SharedPtrCopy((Poco.ex*)copy, (Poco.ex*)source);
+        Module1.SharedPtrCopy((Poco.JSON.Object.Ptr*)copy, (Poco.JSON.Object.Ptr*)source);
         Assert.True(copy[0] == (int)&shared && copy[1] == 1234);
         Assert.Equal(2, shared);
     }
@@ -31,27 +31,27 @@ public unsafe class ReferenceTests {
     public void HoldersReleaseTheirObjectOnlyAtTheLastReference() {
         int live = Native.StandInLiveBlocks();
         int holder = 0;
-        Module1.ReleaseAutoPtr((Poco.av*)&holder);
+        Module1.ReleaseAutoPtr((Poco.Net.Context.Ptr*)&holder);
         int* held = Counted(2);
         holder = (int)held;
-        Module1.ReleaseAutoPtr((Poco.av*)&holder);
+        Module1.ReleaseAutoPtr((Poco.Net.Context.Ptr*)&holder);
         Assert.Equal(1, held[1]);
         Assert.Equal(live + 1, Native.StandInLiveBlocks());
-        Module1.ReleaseAutoPtr((Poco.av*)&holder);
+        Module1.ReleaseAutoPtr((Poco.Net.Context.Ptr*)&holder);
         Assert.Equal(live, Native.StandInLiveBlocks());
 
         int document = 0;
-        Module1.ReleaseDocument((Poco.dq*)&document);
+        Module1.ReleaseDocument((Poco.XML.DocumentPtr*)&document);
         int* first = Counted(1);
-        Module1.AssignDocument((Poco.dq*)&document, (Poco.XML.Document*)first);
-        Module1.AssignDocument((Poco.dq*)&document, (Poco.XML.Document*)first);
+        Module1.AssignDocument((Poco.XML.DocumentPtr*)&document, (Poco.XML.Document*)first);
+        Module1.AssignDocument((Poco.XML.DocumentPtr*)&document, (Poco.XML.Document*)first);
         Assert.Equal(1, first[1]);
         Assert.Equal(live + 1, Native.StandInLiveBlocks());
         int* second = Counted(1);
-        Module1.AssignDocument((Poco.dq*)&document, (Poco.XML.Document*)second);
+        Module1.AssignDocument((Poco.XML.DocumentPtr*)&document, (Poco.XML.Document*)second);
         Assert.Equal((int)second, document);
         Assert.Equal(live + 1, Native.StandInLiveBlocks());
-        Module1.ReleaseDocument((Poco.dq*)&document);
+        Module1.ReleaseDocument((Poco.XML.DocumentPtr*)&document);
         Assert.Equal(live, Native.StandInLiveBlocks());
     }
 }

@@ -6,10 +6,10 @@ public unsafe class StreamTests {
     /// the storage; its locale block at 52, as the runtime's buffer holds one.
     /// </summary>
     private static void StringBuffer(byte* buffer) {
-        Module1.StreamBufInit((std.az*)buffer);
+        Module1.StreamBufInit((std.basic_streambuf*)buffer);
         sbyte* storage = (sbyte*)Module1.@new(32u);
-        Module1.StreamBufSetRead((std.az*)buffer, storage, storage, storage + 10);
-        Module1.StreamBufSetPut((std.az*)buffer, storage + 10, storage + 32);
+        Module1.StreamBufSetRead((std.basic_streambuf*)buffer, storage, storage, storage + 10);
+        Module1.StreamBufSetPut((std.basic_streambuf*)buffer, storage + 10, storage + 32);
         *(void**)(buffer + 52) = Module1.@new(4u);
         *(int*)(buffer + 56) = 10;
         *(int*)(buffer + 60) = 1;
@@ -24,8 +24,8 @@ public unsafe class StreamTests {
         *(int*)((nint)(&file) + 4) = 1;
         *(int*)((nint)(&file) + 12) = 1;
         byte* buffer = stackalloc byte[84];
-        std.dr* fileBuffer = (std.dr*)buffer;
-        Module1.FileBufInit(fileBuffer, &file, std.dr._Initfl._Newfl);
+        std.basic_filebuf* fileBuffer = (std.basic_filebuf*)buffer;
+        Module1.FileBufInit(fileBuffer, &file, std.basic_filebuf._Initfl._Newfl);
         Module1.FileBufLock(fileBuffer);
         Module1.FileBufUnlock(fileBuffer);
 
@@ -34,7 +34,7 @@ public unsafe class StreamTests {
         Assert.Equal(0, Module1.FileBufPutBack(fileBuffer, -1));
         Assert.True(*(byte**)&file == text);
         Assert.Equal('z', Module1.FileBufPutBack(fileBuffer, 'z'));
-        Assert.True((nint)Module1.StreamBufReadCurrent((std.az*)buffer) == (nint)(buffer + 68));
+        Assert.True((nint)Module1.StreamBufReadCurrent((std.basic_streambuf*)buffer) == (nint)(buffer + 68));
         Assert.Equal('z', (char)buffer[68]);
         Assert.Equal(-1, Module1.FileBufPutBack(fileBuffer, 'y'));
         Module1.FileBufResetBack(fileBuffer);
@@ -45,10 +45,10 @@ public unsafe class StreamTests {
         Assert.Equal('q', (char)text[0]);
         Assert.Equal(1, *(int*)((nint)(&file) + 4));
 
-        Assert.True(Module1.FileBufSetBuffer(fileBuffer, null, 0L) == (std.az*)buffer);
+        Assert.True(Module1.FileBufSetBuffer(fileBuffer, null, 0L) == (std.basic_streambuf*)buffer);
         Assert.Equal(4, *(int*)((nint)(&file) + 12) & 4);
         Assert.Equal(1, *(int*)((nint)(&file) + 24));
-        Module1.FileBufInit(fileBuffer, null, std.dr._Initfl._Closefl);
+        Module1.FileBufInit(fileBuffer, null, std.basic_filebuf._Initfl._Closefl);
         Assert.True(Module1.FileBufSetBuffer(fileBuffer, null, 0L) == null);
     }
 
@@ -58,13 +58,13 @@ public unsafe class StreamTests {
         int live = Native.StandInLiveBlocks();
         std.locale locale;
         byte* buffer = stackalloc byte[84];
-        Module1.FileBufInit((std.dr*)buffer, null, std.dr._Initfl._Newfl);
+        Module1.FileBufInit((std.basic_filebuf*)buffer, null, std.basic_filebuf._Initfl._Newfl);
         *(int*)(buffer + 64) = -1;
-        Module1.FileBufInitCvt((std.dr*)buffer, &locale);
+        Module1.FileBufInitCvt((std.basic_filebuf*)buffer, &locale);
         Assert.Equal(0, *(int*)(buffer + 64));
         Assert.Equal(live + 2, Native.StandInLiveBlocks());
-        std.ay* facet = Module1.GetCodecvtFacet(&locale);
-        Module1.FileBufInitCvt((std.dr*)buffer, &locale);
+        std.codecvt* facet = Module1.GetCodecvtFacet(&locale);
+        Module1.FileBufInitCvt((std.basic_filebuf*)buffer, &locale);
         Assert.True(Module1.GetCodecvtFacet(&locale) == facet);
         Assert.Equal(1, *(int*)((nint)facet + 4));
         Assert.Equal(live + 2, Native.StandInLiveBlocks());
@@ -79,13 +79,13 @@ public unsafe class StreamTests {
         int live = Native.StandInLiveBlocks();
         byte* buffer = stackalloc byte[64];
         StringBuffer(buffer);
-        Module1.StringBufTidy((std.bf*)buffer);
+        Module1.StringBufTidy((std.basic_stringbuf*)buffer);
         Assert.Equal(live + 1, Native.StandInLiveBlocks());
-        Assert.True(Module1.StreamBufReadBegin((std.az*)buffer) == null && Module1.StreamBufReadCurrent((std.az*)buffer) == null && Module1.StreamBufPutCurrent((std.az*)buffer) == null);
+        Assert.True(Module1.StreamBufReadBegin((std.basic_streambuf*)buffer) == null && Module1.StreamBufReadCurrent((std.basic_streambuf*)buffer) == null && Module1.StreamBufPutCurrent((std.basic_streambuf*)buffer) == null);
         Assert.Equal(0, *(int*)(buffer + 56));
         Assert.Equal(0, *(int*)(buffer + 60));
-        Module1.StringBufTidy((std.bf*)buffer);
-        Module1.StreamBufDestroy((std.az*)buffer);
+        Module1.StringBufTidy((std.basic_stringbuf*)buffer);
+        Module1.StreamBufDestroy((std.basic_streambuf*)buffer);
         Assert.Equal(live, Native.StandInLiveBlocks());
         Assert.Equal(0, Module1.StringBufGetState(null, 3));
         Assert.Equal(2, Module1.StringBufGetState(null, 1));
@@ -93,10 +93,10 @@ public unsafe class StreamTests {
 
         byte* stream = stackalloc byte[200];
         StringBuffer(stream + 40);
-        Module1.DestroyStringStream((std.aw*)stream);
+        Module1.DestroyStringStream((std.basic_stringstream*)stream);
         StringBuffer(stream + 16);
-        Module1.DestroyInputStringStream((std.et*)stream);
-        Module1.StreamBufInit((std.az*)(stream + 48));
+        Module1.DestroyInputStringStream((std.basic_istringstream*)stream);
+        Module1.StreamBufInit((std.basic_streambuf*)(stream + 48));
         *(void**)(stream + 48 + 52) = Module1.@new(4u);
         Module1.DestroyBase64Encoder((Poco.Base64Encoder*)stream);
         Assert.Equal(live, Native.StandInLiveBlocks());
@@ -104,10 +104,10 @@ public unsafe class StreamTests {
         _iobuf file;
         *(int*)((nint)(&file) + 12) = 1;
         byte* fileStream = stackalloc byte[200];
-        Module1.FileBufInit((std.dr*)(fileStream + 28), &file, std.dr._Initfl._Openfl);
-        Module1.FileBufSetBuffer((std.dr*)(fileStream + 28), null, 64L);
+        Module1.FileBufInit((std.basic_filebuf*)(fileStream + 28), &file, std.basic_filebuf._Initfl._Openfl);
+        Module1.FileBufSetBuffer((std.basic_filebuf*)(fileStream + 28), null, 64L);
         Assert.Equal(live + 1, Native.StandInLiveBlocks());
-        Module1.DestroyFileStream((std.dp*)fileStream);
+        Module1.DestroyFileStream((std.basic_fstream*)fileStream);
         Assert.Equal(0, *(int*)((nint)(&file) + 12));
         Assert.True(*(void**)(fileStream + 28 + 80) == null);
         Assert.Equal(live, Native.StandInLiveBlocks());

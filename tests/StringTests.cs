@@ -6,7 +6,7 @@ public unsafe class StringTests {
     [Fact]
     public void StringsAreBuiltAssignedMovedComparedAndFreed() {
         int live = Native.StandInLiveBlocks();
-        std.am small, large, copy, moved;
+        std.basic_string small, large, copy, moved;
         Native.NewString(&small, "abc");
         Native.NewString(&large, Forty);
         Assert.Equal("abc", Native.Read(&small));
@@ -37,7 +37,7 @@ public unsafe class StringTests {
     [Fact]
     public void FifteenCharsStayInlineAndSixteenGoToTheHeap() {
         int live = Native.StandInLiveBlocks();
-        std.am inline, heap;
+        std.basic_string inline, heap;
         Native.NewString(&inline, "fifteen chars!!");
         Assert.Equal(live, Native.StandInLiveBlocks());
         Assert.Equal(15, *(int*)((nint)(&inline) + 20));
@@ -60,7 +60,7 @@ public unsafe class StringTests {
 
     [Fact]
     public void ComparisonsOrderByTextThenByLength() {
-        std.am abc, abcd, abd, twenty, twentyAgain;
+        std.basic_string abc, abcd, abd, twenty, twentyAgain;
         Native.NewString(&abc, "abc");
         Native.NewString(&abcd, "abcd");
         Native.NewString(&abd, "abd");
