@@ -1034,13 +1034,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void StringBufTidy(std.basic_stringbuf* self) {
         if ((*(int*)((nint)self + 60) & 1) != 0) {
-            if (StreamBufPutCurrent((std.basic_streambuf*)self) != null) {
-                StreamBufPutEnd((std.basic_streambuf*)self);
-            } else {
-                StreamBufReadEnd((std.basic_streambuf*)self);
-            }
-            StreamBufReadBegin((std.basic_streambuf*)self);
-            delete((void*)StreamBufReadBegin((std.basic_streambuf*)self));
+            delete(StreamBufReadBegin((std.basic_streambuf*)self));
         }
         StreamBufSetRead((std.basic_streambuf*)self, null, null, null);
         StreamBufSetPut((std.basic_streambuf*)self, null, null);
@@ -1050,7 +1044,7 @@ internal partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.ag* self, std.ag* _Right) {
-        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+        return *(int*)self == *(int*)_Right;
     }
 
     internal static unsafe void FreeNode(std.bo* self, std.string_map_node* _Pnode) {
@@ -1063,14 +1057,7 @@ internal partial class Module1 {
     /// _Mode 3 gives 0, and _Mode 1 gives 2.
     /// </summary>
     internal static unsafe int StringBufGetState(std.basic_stringbuf* self, int _Mode) {
-        int state = 0;
-        int initial;
-        if ((_Mode & 1) != 0) {
-            initial = state;
-        } else {
-            initial = 4;
-        }
-        state = initial;
+        int state = (_Mode & 1) != 0 ? 0 : 4;
         if ((_Mode & 2) == 0) {
             state = state | 2;
         }
@@ -1131,7 +1118,7 @@ internal partial class Module1 {
         } else {
             data = (sbyte*)_Right;
         }
-        return (byte)(StringCompare(_Left, 0u, (uint)(*(int*)((nint)_Left + 16)), data, length) < 0 ? 1 : 0) != 0;
+        return StringCompare(_Left, 0u, (uint)(*(int*)((nint)_Left + 16)), data, length) < 0;
     }
 
     internal static unsafe void TreeDestroyNode(std.string_map* self, std.string_map_node* _Newnode) {
@@ -1145,14 +1132,8 @@ internal partial class Module1 {
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsSuccessStatus(CSPHTTPClientResponse* self) {
-        int success;
         int status = *(int*)((nint)self + 28);
-        if (status >= 200 && status <= 206) {
-            success = 1;
-        } else {
-            success = 0;
-        }
-        return (byte)success != 0;
+        return status >= 200 && status <= 206;
     }
 
     internal static unsafe void SetResponseData(CSPHTTPClientResponse* self, std.basic_string* inRespData) {
@@ -1216,38 +1197,25 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe int FileBufPutBack(std.basic_filebuf* self, int _Meta) {
         if (StreamBufReadCurrent((std.basic_streambuf*)self) != null && (nuint)(nint)StreamBufReadBegin((std.basic_streambuf*)self) < (nuint)(nint)StreamBufReadCurrent((std.basic_streambuf*)self)) {
-            if ((byte)(-1 == _Meta ? 1 : 0) != 0 || (byte)((byte)(*(sbyte*)((nint)StreamBufReadCurrent((std.basic_streambuf*)self) - 1)) == _Meta ? 1 : 0) != 0) {
+            if (_Meta == -1 || (byte)*(sbyte*)((nint)StreamBufReadCurrent((std.basic_streambuf*)self) - 1) == _Meta) {
                 StreamBufStepBack((std.basic_streambuf*)self);
-                int result;
                 // Putting back -1 succeeds with 0, so the caller does not mistake the result for
                 // end of file.
-                if (_Meta == -1) {
-                    result = 0;
-                } else {
-                    result = _Meta;
-                }
-                return result;
+                return _Meta == -1 ? 0 : _Meta;
             }
         }
-        std.basic_filebuf* putBackChar;
         _iobuf* file = *(_iobuf**)((nint)self + 80);
-        if (file != null && (byte)(-1 == _Meta ? 1 : 0) == 0) {
+        if (file != null && _Meta != -1) {
             if (*(int*)((nint)self + 64) == 0) {
-                int pushed;
-                if (ungetc((byte)_Meta, file) == -1) {
-                    pushed = 0;
-                } else {
-                    pushed = 1;
-                }
-                if ((byte)pushed != 0) {
+                if (ungetc((byte)_Meta, file) != -1) {
                     return _Meta;
                 }
             }
-            putBackChar = (std.basic_filebuf*)((nint)self + 68);
+            sbyte* putBackChar = (sbyte*)((nint)self + 68);
             // The single slot can hold only one character; if it is already the read position, a
             // second put-back fails.
             if ((nint)StreamBufReadCurrent((std.basic_streambuf*)self) != (nint)putBackChar) {
-                *(sbyte*)putBackChar = (sbyte)_Meta;
+                *putBackChar = (sbyte)_Meta;
                 FileBufSetBack(self);
                 return _Meta;
             }
@@ -1303,7 +1271,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe Poco.XML.DocumentPtr* AssignDocument(Poco.XML.DocumentPtr* self, Poco.XML.Document* ptr) {
         uint current = (uint)(*(int*)self);
-        if (!((int)current == (nint)ptr)) {
+        if (current != (uint)ptr) {
             if (current != 0u) {
                 ReleaseDocumentReference(current);
             }
@@ -1318,16 +1286,13 @@ internal partial class Module1 {
     /// reads and writes go through the C runtime buffer directly.
     /// </summary>
     internal static unsafe void FileBufInit(std.basic_filebuf* self, _iobuf* _File, std.basic_filebuf._Initfl _Which) {
-        _iobuf* count;
-        sbyte** next;
-        int closeFile = _Which == std.basic_filebuf._Initfl._Openfl ? 1 : 0;
-        *(sbyte*)((nint)self + 76) = (sbyte)closeFile;
+        *(sbyte*)((nint)self + 76) = (sbyte)(_Which == std.basic_filebuf._Initfl._Openfl ? 1 : 0);
         *(sbyte*)((nint)self + 69) = 0;
         StreamBufInit((std.basic_streambuf*)self);
         if (_File != null) {
-            next = (sbyte**)((nint)_File + 8);
-            count = (_iobuf*)((nint)_File + 4);
-            StreamBufInit((std.basic_streambuf*)self, next, (sbyte**)_File, (int*)count, next, (sbyte**)_File, (int*)count);
+            sbyte** next = (sbyte**)((nint)_File + 8);
+            int* count = (int*)((nint)_File + 4);
+            StreamBufInit((std.basic_streambuf*)self, next, (sbyte**)_File, count, next, (sbyte**)_File, count);
         }
         *(_iobuf**)((nint)self + 80) = _File;
         *(int*)((nint)self + 72) = initialConversionState;
@@ -1351,12 +1316,12 @@ internal partial class Module1 {
     /// slot itself. The slot then spans 68 to 69.
     /// </summary>
     internal static unsafe void FileBufSetBack(std.basic_filebuf* self) {
-        std.basic_filebuf* putBackChar = (std.basic_filebuf*)((nint)self + 68);
+        sbyte* putBackChar = (sbyte*)((nint)self + 68);
         if ((nint)StreamBufReadBegin((std.basic_streambuf*)self) != (nint)putBackChar) {
             *(sbyte**)((nint)self + 56) = StreamBufReadBegin((std.basic_streambuf*)self);
             *(sbyte**)((nint)self + 60) = StreamBufReadEnd((std.basic_streambuf*)self);
         }
-        StreamBufSetRead((std.basic_streambuf*)self, (sbyte*)putBackChar, (sbyte*)putBackChar, (sbyte*)((nint)self + 69));
+        StreamBufSetRead((std.basic_streambuf*)self, putBackChar, putBackChar, (sbyte*)((nint)self + 69));
     }
 
     internal static unsafe std.string_iterator* StringIteratorCtor(std.string_iterator* self, sbyte* _Parg, std._Container_base0* _Pstring) {
@@ -1473,7 +1438,7 @@ internal partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.fi* self, std.fi* _Right) {
-        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+        return *(int*)self == *(int*)_Right;
     }
 
     internal static unsafe std.fw* GetBegin(std.fc* self, std.fw* result) {
@@ -1502,7 +1467,7 @@ internal partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.ek* self, std.ek* _Right) {
-        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+        return *(int*)self == *(int*)_Right;
     }
 
     /// <summary>
@@ -1522,7 +1487,7 @@ internal partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.em* self, std.em* _Right) {
-        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+        return *(int*)self == *(int*)_Right;
     }
 
     internal static unsafe void FreeNode(std.ft* self, std.fv* _Pnode) {
@@ -1582,7 +1547,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void RegisterExitHandler() {
-        _atexit_m((delegate*<void>)(&UninitializeAtExit));
+        _atexit_m(&UninitializeAtExit);
     }
 
     internal static void Uninitialize() {
@@ -1763,7 +1728,7 @@ internal partial class Module1 {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.go* self, std.go* _Right) {
-        return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
+        return *(int*)self == *(int*)_Right;
     }
 
     internal static unsafe std.var_map* TreeCtor(std.var_map* self, std.string_less* _Parg, std.var_map_allocator* _Al) {
@@ -1800,22 +1765,10 @@ internal partial class Module1 {
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsSafeToLoad() {
-        int reasonKnown;
         if (__native_dllmain_reason == uint.MaxValue) {
-            reasonKnown = 0;
-        } else {
-            reasonKnown = 1;
-        }
-        if ((byte)reasonKnown == 0) {
             return true;
         }
-        int result;
-        if ((byte)(__native_dllmain_reason == 1u ? 1 : 0) == 0 && (byte)(__native_dllmain_reason == 0u ? 1 : 0) == 0) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        return (byte)result != 0;
+        return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
     }
 
     internal static void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException) {
@@ -1839,26 +1792,19 @@ internal partial class Module1 {
     /// </summary>
     [System.Security.SecuritySafeCritical]
     internal static unsafe System.Guid ToGuid(_GUID* guid) {
-        System.Guid result = new System.Guid((uint)(*(int*)guid), *(ushort*)((nint)guid + 4), *(ushort*)((nint)guid + 6), *(byte*)((nint)guid + 8), *(byte*)((nint)guid + 9), *(byte*)((nint)guid + 10), *(byte*)((nint)guid + 11), *(byte*)((nint)guid + 12), *(byte*)((nint)guid + 13), *(byte*)((nint)guid + 14), *(byte*)((nint)guid + 15));
-        return result;
+        return new System.Guid(*(uint*)guid, *(ushort*)((nint)guid + 4), *(ushort*)((nint)guid + 6), *(byte*)((nint)guid + 8), *(byte*)((nint)guid + 9), *(byte*)((nint)guid + 10), *(byte*)((nint)guid + 11), *(byte*)((nint)guid + 12), *(byte*)((nint)guid + 13), *(byte*)((nint)guid + 14), *(byte*)((nint)guid + 15));
     }
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe int DefaultDomainCallback(void* cookie) {
-        System.GC.KeepAlive((object)int.MaxValue);
+        System.GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
     [System.Security.SecuritySafeCritical]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsNativeInit() {
-        int result;
-        if (HasPerProcessInitializers() && !perProcessInitialized || HasNativeInitializers() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        return (byte)result != 0;
+        return HasPerProcessInitializers() && !perProcessInitialized || HasNativeInitializers() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1939,7 +1885,7 @@ internal partial class Module1 {
         if (isInitialized != 0 && System.Threading.Interlocked.Exchange(ref isUninitialized, 1) == 0) {
             bool isLastDomain = System.Threading.Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallbacks();
-            if ((byte)(isLastDomain ? 1 : 0) != 0) {
+            if (isLastDomain) {
                 UninitializeDefaultDomain();
             }
         }
@@ -1954,7 +1900,7 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     internal static unsafe void CleanupAfterFailure(CrtImplementationDetails.LanguageSupport* self, System.Exception innerException) {
         try {
-            bool isLastDomain = (byte)(System.Threading.Interlocked.Decrement(ref domainCount) == 0 ? 1 : 0) != 0;
+            bool isLastDomain = System.Threading.Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallbacks();
             if (isLastDomain) {
                 UninitializeDefaultDomain();
@@ -2009,7 +1955,7 @@ internal partial class Module1 {
             if (counted) {
                 CleanupAfterFailure(self, null);
             }
-            ThrowModuleLoadException(GcHandleGet((gcroot*)self), (System.Exception)null);
+            ThrowModuleLoadException(GcHandleGet((gcroot*)self), null);
         }
     }
 
@@ -2020,7 +1966,7 @@ internal partial class Module1 {
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe gcroot* GcHandleCtor(gcroot* self) {
-        System.IntPtr handle = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        System.IntPtr handle = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(void**)self = handle.ToPointer();
         return self;
     }
@@ -2041,7 +1987,7 @@ internal partial class Module1 {
     internal static unsafe gcroot* GcHandleSet(gcroot* self, string value) {
         nint pointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
-        handle.Target = (object)value;
+        handle.Target = value;
         return self;
     }
 
@@ -2073,13 +2019,7 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool LockExists() {
-        int exists;
-        if (GetLockObject() == null) {
-            exists = 0;
-        } else {
-            exists = 1;
-        }
-        return (byte)exists != 0;
+        return GetLockObject() != null;
     }
 
     /// <summary>
@@ -2168,9 +2108,8 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe int _initatexit_m() {
-        bool lockReady = true;
         int result = 0;
-        if (InitializeLock() == lockReady) {
+        if (InitializeLock()) {
             System.IntPtr table = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
             __onexitbegin_m = (delegate*<void>*)EncodePointer(table.ToPointer());
             __onexitend_m = __onexitbegin_m;
@@ -2187,8 +2126,7 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe int _initatexit_app_domain() {
-        bool lockReady = true;
-        if (InitializeLock() == lockReady) {
+        if (InitializeLock()) {
             System.IntPtr table = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(table.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
@@ -2213,7 +2151,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void RegisterFacetExitHandler() {
-        _atexit_m((delegate*<void>)(&TidyFacetsAtExit));
+        _atexit_m(&TidyFacetsAtExit);
     }
 
     [System.Diagnostics.DebuggerStepThrough]
